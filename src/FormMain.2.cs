@@ -556,6 +556,7 @@ namespace TEMPerLive
 			{
 				// The language table is reloaded from the config and pushed to the parent form,
 				// and languageSet copies it back.
+				LanguageConfig.WriteDefaultLanguage(cboLanguageSetting.Text);
 				formParent.languageDefualt = LanguageConfig.ReadDefaultLanguage();
 				formParent.languageHashTable =  LanguageConfig.ReadResourceShowText("FormMain",formParent.languageDefualt);
 				languageSet();

@@ -184,6 +184,7 @@ namespace TEMPerLive
             // clears it.
             if (timeFlag == true)
             {
+                timerSaveInfo.Enabled = false;
                 #region set time now
                 // This frame asks the device to write address 64 with 255. A nine-byte reply with
                 // byte 7 equal to 0 counts as success.
@@ -300,6 +301,7 @@ namespace TEMPerLive
                 else
                 {
                     toolLabMain.Text = "SP is Closed!";
+                    tabMain.Enabled = true;
                     return;
                 }
 
@@ -380,9 +382,8 @@ namespace TEMPerLive
                 if (SP.IsOpen == true)
                 {
                     SP.Write(saveDate, 0, 21);
-                    // NUL bytes must be kept, because the zero bytes in replies are checked at
-                    // fixed positions.
-                    SP.DiscardNull = false;
+                    // NUL bytes are kept (DiscardNull is false by default), because the zero bytes
+                    // in replies are checked at fixed positions.
                     for (int loop = 0; loop < TimeWaitResponds; loop++)
                     {
                         Thread.Sleep(80);
@@ -396,6 +397,7 @@ namespace TEMPerLive
                             if (arrRXD[0] == 36 && arrRXD[1] == 131 && arrRXD[2] == 1 && arrRXD[3] == 0 && arrRXD[4] == 85)
                             {
                                 timeFlag = false;
+                                golabletnRecorRefresh = true;
                                 tabMain.Enabled = true;
                                 btnStartSave.Text = (string)languageHashTable["btnPrest".ToLower()];
                                 RTB1.Text += "\nYou can offline your TEMPer to record the temperature from now on!";
@@ -416,10 +418,11 @@ namespace TEMPerLive
                     IsWhereUsing = 0;
                 }
 
-                // The busy state and the timer are cleared whether the preset succeeded or not, so
-                // the tick does not run again.
+                // The busy state and the timer are cleared and the tabs unlocked after a failed
+                // preset, so the tick does not run again.
                 IsWhereUsing = 0;
                 timerSaveInfo.Enabled = false;
+                tabMain.Enabled = true;
                 flashSwitch(2);
                 #endregion
             }
@@ -462,9 +465,9 @@ namespace TEMPerLive
 
             // The maximum span is the interval times glabal_OneHundredThousand records, shown as
             // days, hours, minutes and seconds.
-            hour = (int)(glabal_OneHundredThousand * timeAdd) / 3600;
-            minute = (int)(glabal_OneHundredThousand * timeAdd - hour * 3600) / 60;
-            second = (int)(glabal_OneHundredThousand * timeAdd) % 60;
+            hour = (int)(glabal_OneHundredThousand * timeAdd / 3600);
+            minute = (int)(glabal_OneHundredThousand * timeAdd - hour * 3600L) / 60;
+            second = (int)(glabal_OneHundredThousand * timeAdd % 60);
             day = hour / 24;
             hour = hour % 24;
             labMaxTime.Text = (string)languageHashTable["labMaxTime".ToLower()] + day + (string)languageHashTable["d"] + " " + hour + (string)languageHashTable["h"] + " " + minute + (string)languageHashTable["m"] + " " + second + (string)languageHashTable["s"];
@@ -630,7 +633,6 @@ namespace TEMPerLive
             {
                 SP.DiscardInBuffer();
                 SP.DiscardOutBuffer();
-                SP.DiscardNull = false;
                 SP.Write(arrSendcommand, 0, 5);
             }
             Thread.Sleep(TimeWaitResponds);
@@ -721,7 +723,6 @@ namespace TEMPerLive
                 {
                     SP.DiscardInBuffer();
                     SP.DiscardOutBuffer();
-                    SP.DiscardNull = false;
                     SP.Write(arrSendcommand, 0, 5);
                 }
                 for (int loop = 0; loop < 80; loop++)
@@ -773,7 +774,6 @@ namespace TEMPerLive
             {
                 SP.DiscardInBuffer();
                 SP.DiscardOutBuffer();
-                SP.DiscardNull = false;
                 SP.Write(arrSendcommand, 0, 5);
             }
             for (int loop = 0; loop < 80; loop++)
@@ -809,7 +809,6 @@ namespace TEMPerLive
         //login
         public string SPWritLogin(byte[] RXDArrWrit)
         {
-            SP.DiscardNull = false;
             SP.DiscardInBuffer();
             SP.DiscardOutBuffer();
             // The login frame carries four bytes of RXDArrWrit in positions 3 to 6. Only an exact
@@ -849,7 +848,6 @@ namespace TEMPerLive
         public void SPWritGetNO()
         {
             string txtTEMPerNO0 = string.Empty;
-            SP.DiscardNull = false;
             byte[] arrSendcommand4 = new byte[5] { 36, 7, 1, 0, 85 };
 
             SP.Write(arrSendcommand4, 0, 5);
@@ -878,7 +876,7 @@ namespace TEMPerLive
                             }
                             txtTEMPerNO.Text = txtTEMPerNO0;
                             DeviceNO = txtTEMPerNO0;
-                            lblTemperNO.Text = txtTEMPerNO0 + (string)languageHashTable["labTEMPerNO".ToLower()];
+                            lblTemperNO.Text = (string)languageHashTable["labTEMPerNO".ToLower()] + txtTEMPerNO0;
                             loop = 200;
                         }
                         else
