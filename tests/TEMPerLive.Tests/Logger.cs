@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using static TEMPerLive.Tests.Program;
+
+namespace TEMPerLive.Tests
+{
+    // The logger stand-in of stubs/ on a pty pair of its own; Port is the program's end.
+    public class Logger : IDisposable
+    {
+        private static int count = 0;
+        public readonly string Port;
+        public readonly List<string> Output = new List<string>();
+        private Process socat;
+        private Process standIn;
+
+        public Logger(string arguments = "")
+        {
+            Port = "/tmp/ttyTEMPerTest" + Process.GetCurrentProcess().Id + "_" + (++count);
+            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Port + " pty,raw,echo=0,link=" + Port + "dev") { UseShellExecute = false });
+            for (int i = 0; i < 200 && !(File.Exists(Port) && File.Exists(Port + "dev")); i++)
+                Thread.Sleep(20);
+            standIn = new Process();
+            standIn.StartInfo = new ProcessStartInfo("mono", Root + "/stubs/bin/LoggerStandIn.exe --tty " + Port + "dev " + arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            standIn.OutputDataReceived += delegate(object sender, DataReceivedEventArgs e)
+            {
+                lock (Output)
+                    Output.Add(e.Data);
+            };
+            standIn.Start();
+            standIn.BeginOutputReadLine();
+            Thread.Sleep(500);
+        }
+
+        public bool Said(string line)
+        {
+            lock (Output)
+                return Output.Contains(line);
+        }
+
+        public void Dispose()
+        {
+            standIn.Kill();
+            socat.Kill();
+            standIn.WaitForExit();
+            socat.WaitForExit();
+        }
+
+        // Connects the window to this logger and logs in with password; false when the login
+        // panel stays.
+        public bool Login(FormMain formMain, string password)
+        {
+            Find<ComboBox>(formMain, "cboPortName").Text = Port;
+            Click(formMain, "btnConnect");
+            Find<TextBox>(formMain, "txtLoginPassword").Text = password;
+            Click(formMain, "btnOK");
+            Pump(300);
+            return !Find<Panel>(formMain, "plLogin").Visible;
+        }
+    }
+}
