@@ -110,6 +110,7 @@ namespace TEMPerLive
 
         private void btnDisconnect_Click(object sender, EventArgs e)
         {
+            timerBattery.Enabled = false;
             SP.Close();
             flashSwitch(1);
             Connected = false;
@@ -130,6 +131,7 @@ namespace TEMPerLive
             if (!isFistLoad)
                 return;
             isFistLoad = false;
+            timerBattery.Enabled = true;
             SPWritGetNO();
             labTimes.Text = readNumber(93) + (string)languageHashTable["times"];
             int hours = readNumber(90);
