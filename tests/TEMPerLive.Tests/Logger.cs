@@ -35,10 +35,11 @@ namespace TEMPerLive.Tests
             Thread.Sleep(500);
         }
 
-        public bool Said(string line)
+        // Whether the stand-in printed a line that starts with start.
+        public bool Said(string start)
         {
             lock (Output)
-                return Output.Contains(line);
+                return Output.Exists(line => line != null && line.StartsWith(start));
         }
 
         public void Dispose()

@@ -107,6 +107,21 @@ namespace TEMPerLive.Tests
             return texts;
         }
 
+        // Answers a file dialog with path.
+        public static Action<Form> FileName(string path)
+        {
+            return delegate(Form dialog)
+            {
+                foreach (Control control in dialog.Controls)
+                {
+                    if (control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+                        control.Text = path;
+                    if (control is Button && (control.Text == "Save" || control.Text == "Open"))
+                        dialog.BeginInvoke((MethodInvoker)((Button)control).PerformClick);
+                }
+            };
+        }
+
         private static IEnumerable<Form> Cast(this FormCollection forms)
         {
             foreach (Form form in forms)
