@@ -105,6 +105,7 @@ namespace TEMPerLive
             this.btnStopReal = new System.Windows.Forms.Button();
             this.btnBrowse = new System.Windows.Forms.Button();
             this.axTChart1 = new AxTeeChart.AxTChart();
+            this.plBatteryValue = new System.Windows.Forms.Panel();
             this.rabCurrent = new System.Windows.Forms.RadioButton();
             this.rabVolt = new System.Windows.Forms.RadioButton();
             this.axTChart2 = new AxTeeChart.AxTChart();
@@ -167,6 +168,7 @@ namespace TEMPerLive
             this.tabPageTools.SuspendLayout();
             this.tabPageAbout.SuspendLayout();
             this.plPrint.SuspendLayout();
+            this.plBatteryValue.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picComputer)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lstIntervalH)).BeginInit();
@@ -489,8 +491,7 @@ namespace TEMPerLive
             this.tabPageCurve.Controls.Add(this.btnStopReal);
             this.tabPageCurve.Controls.Add(this.btnBrowse);
             this.tabPageCurve.Controls.Add(this.axTChart1);
-            this.tabPageCurve.Controls.Add(this.rabCurrent);
-            this.tabPageCurve.Controls.Add(this.rabVolt);
+            this.tabPageCurve.Controls.Add(this.plBatteryValue);
             this.tabPageCurve.Controls.Add(this.axTChart2);
             this.tabPageCurve.Name = "tabPageCurve";
             // 
@@ -918,10 +919,18 @@ namespace TEMPerLive
             this.axTChart1.Name = "axTChart1";
             this.axTChart1.Size = new System.Drawing.Size(755, 235);
             // 
+            // plBatteryValue
+            // 
+            this.plBatteryValue.Controls.Add(this.rabCurrent);
+            this.plBatteryValue.Controls.Add(this.rabVolt);
+            this.plBatteryValue.Location = new System.Drawing.Point(10, 278);
+            this.plBatteryValue.Name = "plBatteryValue";
+            this.plBatteryValue.Size = new System.Drawing.Size(300, 24);
+            // 
             // rabCurrent
             // 
             this.rabCurrent.Checked = true;
-            this.rabCurrent.Location = new System.Drawing.Point(10, 282);
+            this.rabCurrent.Location = new System.Drawing.Point(0, 4);
             this.rabCurrent.Name = "rabCurrent";
             this.rabCurrent.CheckedChanged += new System.EventHandler(this.rabCurrent_CheckedChanged);
             this.rabCurrent.MouseEnter += new System.EventHandler(this.rabCurrent_MouseEnter);
@@ -929,7 +938,7 @@ namespace TEMPerLive
             // 
             // rabVolt
             // 
-            this.rabVolt.Location = new System.Drawing.Point(130, 282);
+            this.rabVolt.Location = new System.Drawing.Point(120, 4);
             this.rabVolt.Name = "rabVolt";
             this.rabVolt.MouseEnter += new System.EventHandler(this.rabVolt_MouseEnter);
             this.rabVolt.MouseLeave += new System.EventHandler(this.rabVolt_MouseLeave);
@@ -1278,6 +1287,8 @@ namespace TEMPerLive
             this.tabPageAbout.PerformLayout();
             this.plPrint.ResumeLayout(false);
             this.plPrint.PerformLayout();
+            this.plBatteryValue.ResumeLayout(false);
+            this.plBatteryValue.PerformLayout();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);
@@ -1375,6 +1386,7 @@ namespace TEMPerLive
         private System.Windows.Forms.Button btnStopReal;
         private System.Windows.Forms.Button btnBrowse;
         private AxTeeChart.AxTChart axTChart1;
+        private System.Windows.Forms.Panel plBatteryValue;
         private System.Windows.Forms.RadioButton rabCurrent;
         private System.Windows.Forms.RadioButton rabVolt;
         private AxTeeChart.AxTChart axTChart2;
