@@ -27,6 +27,7 @@ namespace TEMPerLive
         private void InitializeComponent()
         {
             this.btnColse = new System.Windows.Forms.Button();
+            this.btnReadMax = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel4 = new System.Windows.Forms.Panel();
             this.labAdminSysRepair = new System.Windows.Forms.Label();
@@ -74,6 +75,14 @@ namespace TEMPerLive
             this.btnColse.UseVisualStyleBackColor = false;
             this.btnColse.Click += new System.EventHandler(this.btnColse_Click);
             // 
+            // btnReadMax
+            // 
+            this.btnReadMax.Location = new System.Drawing.Point(410, 60);
+            this.btnReadMax.Name = "btnReadMax";
+            this.btnReadMax.Size = new System.Drawing.Size(91, 23);
+            this.btnReadMax.Text = "Read max";
+            this.btnReadMax.Click += new System.EventHandler(this.btnReadMax_Click);
+            // 
             // panel1
             // 
             this.panel1.Controls.Add(this.panel4);
@@ -90,6 +99,7 @@ namespace TEMPerLive
             this.panel4.Controls.Add(this.gboxAdminTestRecord);
             this.panel4.Controls.Add(this.labMaxTemp);
             this.panel4.Controls.Add(this.btnColse);
+            this.panel4.Controls.Add(this.btnReadMax);
             this.panel4.Controls.Add(this.gpAdminbinitialization);
             this.panel4.Controls.Add(this.gboxAdminLED);
             this.panel4.Dock = System.Windows.Forms.DockStyle.Top;
@@ -379,6 +389,7 @@ namespace TEMPerLive
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button btnColse;
+        private System.Windows.Forms.Button btnReadMax;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panel4;
         private System.Windows.Forms.GroupBox gboxAdminLED;

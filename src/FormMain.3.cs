@@ -123,8 +123,8 @@ namespace TEMPerLive
         public static bool isOpenOut = false;
         public static int UploadFlag = 0;
 
-        public static byte AxTeeChartNO = 0;
-        public static String DeviceNO = ""; //DeviceNO(UUIUD) of each device
+        public byte AxTeeChartNO = 0;
+        public String DeviceNO = ""; //DeviceNO(UUIUD) of each device
 
         public string GetCOMName()
         {
