@@ -50,6 +50,14 @@ namespace TEMPerLive.Tests
             socat.WaitForExit();
         }
 
+        // Starts the program and logs its window in to this logger with password 1234.
+        public FormParent Start(out FormMain formMain)
+        {
+            FormParent parent = Program.Start(out formMain);
+            Xunit.Assert.True(Login(formMain, "1234"));
+            return parent;
+        }
+
         // Connects the window to this logger and logs in with password; false when the login
         // panel stays.
         public bool Login(FormMain formMain, string password)

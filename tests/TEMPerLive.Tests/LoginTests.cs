@@ -71,9 +71,9 @@ namespace TEMPerLive.Tests
                 Assert.True(logger.Login(formMain, "1234"));
                 Assert.True(logger.Said("<- 24 71 04 00 00 03 34 55"));
                 Assert.True(logger.Said("<- 24 71 04 00 00 5d 00 55"));
-                Assert.Equal("NO:T042" + new string(' ', 16), Find<Label>(formMain, "lblTemperNO").Text);
-                Assert.Equal("0x", Find<Label>(formMain, "labTimes").Text);
-                Assert.Equal("0h", Find<Label>(formMain, "labLife").Text);
+                Assert.Equal("NO:T042" + new string(' ', 16), Text(formMain, "lblTemperNO"));
+                Assert.Equal("0x", Text(formMain, "labTimes"));
+                Assert.Equal("0h", Text(formMain, "labLife"));
                 Assert.False(formMain.isErrorRepair);
 
                 // Calibration, times used and hours of use as another program left them.
@@ -83,9 +83,9 @@ namespace TEMPerLive.Tests
                 formMain.writeAddressValue(new byte[] { 0x24, 0x71, 0x04, 0x00, 0x00, 91, 1, 0x55 });
                 Click(formMain, "btnDisconnect");
                 Assert.True(logger.Login(formMain, "1234"));
-                Assert.Equal("18x", Find<Label>(formMain, "labTimes").Text);
-                Assert.Equal("256h", Find<Label>(formMain, "labLife").Text);
-                Assert.Equal("10d 16h 18x", Find<Label>(formMain, "labHourAndTimes").Text);
+                Assert.Equal("18x", Text(formMain, "labTimes"));
+                Assert.Equal("256h", Text(formMain, "labLife"));
+                Assert.Equal("10d 16h 18x", Text(formMain, "labHourAndTimes"));
                 Assert.True(formMain.isErrorRepair);
                 Assert.Equal(-2.5, formMain.errorRepair);
                 parent.Close();

@@ -106,7 +106,7 @@ namespace TEMPerLive.Tests
                 tabs.SelectedIndex = 0;
                 Click(formMain, "btnStartSave");
                 Assert.Equal(3, tabs.SelectedIndex);
-                Assert.Equal("read realtime data is going......", Find<RichTextBox>(formMain, "RTB1").Text);
+                Assert.Equal("read realtime data is going......", Text(formMain, "RTB1"));
                 Assert.False(logger.Said("<- 24 71 04 00 00 40 ff 55"));
                 parent.Close();
             }

@@ -28,6 +28,16 @@ namespace TEMPerLive.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
+        public static string Text(Control form, string name)
+        {
+            return form.Controls.Find(name, true)[0].Text;
+        }
+
+        public static void Tab(FormMain formMain, int page)
+        {
+            Find<TabControl>(formMain, "tabMain").SelectedIndex = page;
+        }
+
         public static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);

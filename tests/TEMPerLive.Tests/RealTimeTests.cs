@@ -20,12 +20,11 @@ namespace TEMPerLive.Tests
             using (Logger logger = new Logger("20.0 20.5 21.0"))
             {
                 FormMain formMain;
-                FormParent parent = Start(out formMain);
-                Assert.True(logger.Login(formMain, "1234"));
+                FormParent parent = logger.Start(out formMain);
                 Find<NumericUpDown>(formMain, "NUPreadS").Value = 0;
                 Find<NumericUpDown>(formMain, "NUPreadMS").Value = 400;
                 ListView rows = Find<ListView>(formMain, "lvwRealTime");
-                Find<TabControl>(formMain, "tabMain").SelectedIndex = 3;
+                Tab(formMain, 3);
                 Click(formMain, "btnReadNow");
                 Assert.True(WaitFor(() => rows.Items.Count == 3));
                 Click(formMain, "btnStopRead");
@@ -50,11 +49,10 @@ namespace TEMPerLive.Tests
             using (Logger logger = new Logger("20.0 20.5 21.0"))
             {
                 FormMain formMain;
-                FormParent parent = Start(out formMain);
-                Assert.True(logger.Login(formMain, "1234"));
+                FormParent parent = logger.Start(out formMain);
                 Find<NumericUpDown>(formMain, "NUPreadS").Value = 0;
                 Find<NumericUpDown>(formMain, "NUPreadMS").Value = 300;
-                Find<TabControl>(formMain, "tabMain").SelectedIndex = 2;
+                Tab(formMain, 2);
                 Find<RadioButton>(formMain, "radioButton2").Checked = true;
                 Assert.Equal(new[] { "Start reading in real time now?" }, Answer(DialogResult.Yes, delegate { Click(formMain, "btnStartCurve"); }));
                 Assert.True(WaitFor(() => Points(formMain, "axTChart1").Count >= 2));
@@ -72,8 +70,7 @@ namespace TEMPerLive.Tests
             using (Logger logger = new Logger("--battery-ma 14 --battery-mv 2950"))
             {
                 FormMain formMain;
-                FormParent parent = Start(out formMain);
-                Assert.True(logger.Login(formMain, "1234"));
+                FormParent parent = logger.Start(out formMain);
                 Assert.True(Get<Timer>(formMain, "timerBattery").Enabled);
                 Call(formMain, "timerBattery_Tick", null, EventArgs.Empty);
                 Call(formMain, "timerBattery_Tick", null, EventArgs.Empty);
@@ -94,14 +91,13 @@ namespace TEMPerLive.Tests
             using (Logger logger = new Logger())
             {
                 FormMain formMain;
-                FormParent parent = Start(out formMain);
-                Assert.True(logger.Login(formMain, "1234"));
+                FormParent parent = logger.Start(out formMain);
                 UploadTests.StartLongUpload(formMain);
                 TabControl tabs = Find<TabControl>(formMain, "tabMain");
                 tabs.SelectedIndex = 3;
                 Click(formMain, "btnReadNow");
                 Assert.Equal(1, tabs.SelectedIndex);
-                Assert.Equal("Upload temperatrue is going......", Find<RichTextBox>(formMain, "RTB1").Text);
+                Assert.Equal("Upload temperatrue is going......", Text(formMain, "RTB1"));
                 Assert.False(Get<Timer>(formMain, "timerRealTime").Enabled);
                 Click(formMain, "btnStopUpload");
                 parent.Close();

@@ -14,8 +14,7 @@ namespace TEMPerLive.Tests
         // Logs in, presets with a 1 s interval and stops the recording after records records.
         internal static FormParent Recorded(Logger logger, int records, out FormMain formMain)
         {
-            FormParent parent = Start(out formMain);
-            Assert.True(logger.Login(formMain, "1234"));
+            FormParent parent = logger.Start(out formMain);
             PresetTests.SetPreset(formMain, 1, 30, 10);
             PresetTests.Preset(formMain);
             Assert.True(WaitFor(() => logger.Said("record " + (records - 1) + " at"), 20000));
@@ -25,20 +24,25 @@ namespace TEMPerLive.Tests
 
         internal static DataTable Upload(FormMain formMain)
         {
-            Find<TabControl>(formMain, "tabMain").SelectedIndex = 1;
+            Tab(formMain, 1);
             Click(formMain, "btnUpload");
             Assert.True(WaitFor(() => Find<Button>(formMain, "btnUpload").Enabled, 60000));
             return Get<DataTable>(formMain, "dtTemperatrue");
         }
 
         // Presets the logger a day ago, one record a second, and starts uploading the records.
-        internal static DataTable StartLongUpload(FormMain formMain)
+        internal static void PresetDayAgo(FormMain formMain)
         {
             DateTime then = DateTime.Now.AddDays(-1);
             byte[] preset = { 36, 3, 17, 0, 1, 1, 0, 0, 0, 0, 0, 0, 0, (byte)(then.Year - 2000), (byte)then.Month, (byte)then.Day, (byte)then.Hour, (byte)then.Minute, (byte)then.Second, 1, 85 };
             Get<SerialPort>(formMain, "SP").Write(preset, 0, preset.Length);
             Pump(300);
-            Find<TabControl>(formMain, "tabMain").SelectedIndex = 1;
+        }
+
+        internal static DataTable StartLongUpload(FormMain formMain)
+        {
+            PresetDayAgo(formMain);
+            Tab(formMain, 1);
             Click(formMain, "btnUpload");
             DataTable records = Get<DataTable>(formMain, "dtTemperatrue");
             Assert.True(WaitFor(() => records.Rows.Count >= 64));
@@ -59,11 +63,11 @@ namespace TEMPerLive.Tests
                 Assert.Equal(new object[] { "-3.4C", "Under the down limit" }, new[] { records.Rows[2][2], records.Rows[2][3] });
                 DateTime first = DateTime.Parse((string)records.Rows[0][1]);
                 Assert.Equal(first.AddSeconds(3), DateTime.Parse((string)records.Rows[3][1]));
-                Assert.Equal("Records: 4", Find<Label>(formMain, "LabTotalLog").Text);
-                Assert.Equal("Max: 22.0C", Find<Label>(formMain, "LabMaxTEMP").Text);
-                Assert.Equal("Min: -3.4C", Find<Label>(formMain, "LabMinTemp").Text);
-                Assert.Equal("Average: 15.4C", Find<Label>(formMain, "LabAverageTemp").Text);
-                Assert.Equal("Used: ", Find<Label>(formMain, "labelUse").Text);
+                Assert.Equal("Records: 4", Text(formMain, "LabTotalLog"));
+                Assert.Equal("Max: 22.0C", Text(formMain, "LabMaxTEMP"));
+                Assert.Equal("Min: -3.4C", Text(formMain, "LabMinTemp"));
+                Assert.Equal("Average: 15.4C", Text(formMain, "LabAverageTemp"));
+                Assert.Equal("Used: ", Text(formMain, "labelUse"));
 
                 Find<RadioButton>(formMain, "RBunitF").Checked = true;
                 records = Upload(formMain);
@@ -79,8 +83,7 @@ namespace TEMPerLive.Tests
             using (Logger logger = new Logger())
             {
                 FormMain formMain;
-                FormParent parent = Start(out formMain);
-                Assert.True(logger.Login(formMain, "1234"));
+                FormParent parent = logger.Start(out formMain);
                 Assert.Equal(0, Upload(formMain).Rows.Count);
                 Assert.Equal("There is no data", Get<ToolStripStatusLabel>(formMain, "toolLabMain").Text);
                 parent.Close();
@@ -93,8 +96,7 @@ namespace TEMPerLive.Tests
             using (Logger logger = new Logger())
             {
                 FormMain formMain;
-                FormParent parent = Start(out formMain);
-                Assert.True(logger.Login(formMain, "1234"));
+                FormParent parent = logger.Start(out formMain);
                 DataTable records = StartLongUpload(formMain);
                 Click(formMain, "btnStopUpload");
                 Assert.True(WaitFor(() => Find<Button>(formMain, "btnUpload").Enabled));
@@ -113,7 +115,7 @@ namespace TEMPerLive.Tests
                 FormParent parent = Start(out formMain);
                 string name = Path.Combine(Path.GetTempPath(), "export" + Guid.NewGuid().ToString("N"));
                 string txt = name + ".txt", csv = name + ".csv";
-                Find<TabControl>(formMain, "tabMain").SelectedIndex = 1;
+                Tab(formMain, 1);
                 Answer(DialogResult.OK, delegate { Click(formMain, "btnExportData"); }, FileName(txt));
                 Assert.Equal("there is no data", Get<ToolStripStatusLabel>(formMain, "toolLabMain").Text);
                 Assert.False(File.Exists(txt));
@@ -134,7 +136,7 @@ namespace TEMPerLive.Tests
                 Assert.EndsWith(",22.0C,", lines[8]);
 
                 // An exported file adds a series to the curve; another type is refused.
-                Find<TabControl>(formMain, "tabMain").SelectedIndex = 2;
+                Tab(formMain, 2);
                 Answer(DialogResult.OK, delegate { Click(formMain, "btnBrowse"); }, FileName(csv));
                 Assert.Equal(3, Find<AxTeeChart.AxTChart>(formMain, "axTChart1").GraphPane.CurveList[1].Points.Count);
                 File.Move(txt, name + ".dat");
@@ -158,7 +160,7 @@ namespace TEMPerLive.Tests
 
                 parent = Recorded(logger, 5, out formMain);
                 Upload(formMain);
-                Find<TabControl>(formMain, "tabMain").SelectedIndex = 2;
+                Tab(formMain, 2);
                 Click(formMain, "btnStartCurve");
                 Assert.Equal(5, Find<AxTeeChart.AxTChart>(formMain, "axTChart1").GraphPane.CurveList[0].Points.Count);
                 parent.Close();
