@@ -325,6 +325,7 @@ namespace TEMPerLive
             // 
             // chbAdminLED1
             // 
+            this.chbAdminLED1.AutoSize = true;
             this.chbAdminLED1.Location = new System.Drawing.Point(10, 10);
             this.chbAdminLED1.Name = "chbAdminLED1";
             this.chbAdminLED1.Text = "LED1";
@@ -332,6 +333,7 @@ namespace TEMPerLive
             // 
             // chbAdminLED2
             // 
+            this.chbAdminLED2.AutoSize = true;
             this.chbAdminLED2.Location = new System.Drawing.Point(120, 10);
             this.chbAdminLED2.Name = "chbAdminLED2";
             this.chbAdminLED2.Text = "LED2";
@@ -367,6 +369,7 @@ namespace TEMPerLive
             // 
             // radAdminEEPORM1
             // 
+            this.radAdminEEPORM1.AutoSize = true;
             this.radAdminEEPORM1.Checked = true;
             this.radAdminEEPORM1.Location = new System.Drawing.Point(10, 100);
             this.radAdminEEPORM1.Name = "radAdminEEPORM1";
@@ -374,30 +377,35 @@ namespace TEMPerLive
             // 
             // radAdminWritEEPORM1
             // 
+            this.radAdminWritEEPORM1.AutoSize = true;
             this.radAdminWritEEPORM1.Location = new System.Drawing.Point(120, 100);
             this.radAdminWritEEPORM1.Name = "radAdminWritEEPORM1";
             this.radAdminWritEEPORM1.Text = "EEPORM1";
             // 
             // radAdminEEPORM2
             // 
+            this.radAdminEEPORM2.AutoSize = true;
             this.radAdminEEPORM2.Location = new System.Drawing.Point(10, 130);
             this.radAdminEEPORM2.Name = "radAdminEEPORM2";
             this.radAdminEEPORM2.Text = "EEPORM2";
             // 
             // radAdminWritEEPORM2
             // 
+            this.radAdminWritEEPORM2.AutoSize = true;
             this.radAdminWritEEPORM2.Location = new System.Drawing.Point(120, 130);
             this.radAdminWritEEPORM2.Name = "radAdminWritEEPORM2";
             this.radAdminWritEEPORM2.Text = "EEPORM2";
             // 
             // radAdminEEPORM3
             // 
+            this.radAdminEEPORM3.AutoSize = true;
             this.radAdminEEPORM3.Location = new System.Drawing.Point(10, 160);
             this.radAdminEEPORM3.Name = "radAdminEEPORM3";
             this.radAdminEEPORM3.Text = "EEPORM3";
             // 
             // radAdminWritEEPORM3
             // 
+            this.radAdminWritEEPORM3.AutoSize = true;
             this.radAdminWritEEPORM3.Location = new System.Drawing.Point(120, 160);
             this.radAdminWritEEPORM3.Name = "radAdminWritEEPORM3";
             this.radAdminWritEEPORM3.Text = "EEPORM3";
@@ -629,6 +637,7 @@ namespace TEMPerLive
             // 
             // RBunitC
             // 
+            this.RBunitC.AutoSize = true;
             this.RBunitC.Checked = true;
             this.RBunitC.Location = new System.Drawing.Point(10, 115);
             this.RBunitC.Name = "RBunitC";
@@ -636,6 +645,7 @@ namespace TEMPerLive
             // 
             // RBunitF
             // 
+            this.RBunitF.AutoSize = true;
             this.RBunitF.Location = new System.Drawing.Point(130, 115);
             this.RBunitF.Name = "RBunitF";
             // 
@@ -876,6 +886,7 @@ namespace TEMPerLive
             // 
             // radHistory
             // 
+            this.radHistory.AutoSize = true;
             this.radHistory.Checked = true;
             this.radHistory.Location = new System.Drawing.Point(10, 10);
             this.radHistory.Name = "radHistory";
@@ -884,6 +895,7 @@ namespace TEMPerLive
             // 
             // radioButton2
             // 
+            this.radioButton2.AutoSize = true;
             this.radioButton2.Location = new System.Drawing.Point(130, 10);
             this.radioButton2.Name = "radioButton2";
             this.radioButton2.MouseEnter += new System.EventHandler(this.radioButton2_MouseEnter);
@@ -929,6 +941,7 @@ namespace TEMPerLive
             // 
             // rabCurrent
             // 
+            this.rabCurrent.AutoSize = true;
             this.rabCurrent.Checked = true;
             this.rabCurrent.Location = new System.Drawing.Point(0, 4);
             this.rabCurrent.Name = "rabCurrent";
@@ -938,6 +951,7 @@ namespace TEMPerLive
             // 
             // rabVolt
             // 
+            this.rabVolt.AutoSize = true;
             this.rabVolt.Location = new System.Drawing.Point(120, 4);
             this.rabVolt.Name = "rabVolt";
             this.rabVolt.MouseEnter += new System.EventHandler(this.rabVolt_MouseEnter);
