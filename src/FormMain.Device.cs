@@ -153,12 +153,16 @@ namespace TEMPerLive
             return whole + (whole < 0 ? -tenths : tenths) / 10.0;
         }
 
+        // A Celsius value in the chosen unit.
+        private double toUnit(double celsius)
+        {
+            return CorF ? celsius : celsius * 1.8 + 32;
+        }
+
         // A Celsius value in the chosen unit, with its unit letter.
         private string showTemperature(double celsius)
         {
-            if (CorF)
-                return celsius.ToString("0.0") + "C";
-            return (celsius * 1.8 + 32).ToString("0.0") + "F";
+            return toUnit(celsius).ToString("0.0") + (CorF ? "C" : "F");
         }
 
         // Sends a frame and waits, as the other exchanges do, for a reply of exactly replyLength

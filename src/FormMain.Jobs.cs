@@ -52,6 +52,7 @@ namespace TEMPerLive
                 return;
             }
             Array.Copy(arrRXD, header, 31);
+            StartRecordTime = new DateTime(2000 + header[13], header[14], header[15], header[16], header[17], header[18]).AddSeconds(toNumber(header, 9));
             dtTemperatrue.Rows.Clear();
             Thread threadUpload = new Thread(delegate() { pullRecords(header); });
             threadUpload.IsBackground = true;
@@ -62,7 +63,7 @@ namespace TEMPerLive
         // each block to the window.
         private void pullRecords(byte[] header)
         {
-            int count = header[21] + header[22] * X_8 + header[23] * X_16 + header[24] * X_24;
+            int count = toNumber(header, 21);
             List<double> temperatures = new List<double>();
             while (!stopUpload && temperatures.Count < count)
             {
@@ -79,17 +80,17 @@ namespace TEMPerLive
             Invoke((MethodInvoker)delegate { showUploadSummary(header, temperatures); });
         }
 
-        private int getInterval(byte[] header)
+        // Four bytes from first on, least significant first.
+        private int toNumber(byte[] bytes, int first)
         {
-            return header[5] + header[6] * X_8 + header[7] * X_16 + header[8] * X_24;
+            return bytes[first] + bytes[first + 1] * X_8 + bytes[first + 2] * X_16 + bytes[first + 3] * X_24;
         }
 
         private void addRecords(byte[] header, int first, double[] block, int count)
         {
-            StartRecordTime = new DateTime(2000 + header[13], header[14], header[15], header[16], header[17], header[18]).AddSeconds(header[9] + header[10] * X_8 + header[11] * X_16 + header[12] * X_24);
             for (int i = 0; i < block.Length; i++)
             {
-                DateTime taken = StartRecordTime.AddSeconds((double)getInterval(header) * (first + i));
+                DateTime taken = StartRecordTime.AddSeconds((double)toNumber(header, 5) * (first + i));
                 dtTemperatrue.Rows.Add(first + i + 1, taken.ToString("yyyy-MM-dd HH:mm:ss"), showTemperature(block[i]), limitNote(block[i], header[19] - 50, header[20] - 50));
             }
             lblPlan.Text = (first + block.Length) + "/" + count;
@@ -97,8 +98,8 @@ namespace TEMPerLive
 
         private void showUploadSummary(byte[] header, List<double> temperatures)
         {
-            TimeSpan delay = TimeSpan.FromSeconds(header[9] + header[10] * X_8 + header[11] * X_16 + header[12] * X_24);
-            TimeSpan interval = TimeSpan.FromSeconds(getInterval(header));
+            TimeSpan delay = TimeSpan.FromSeconds(toNumber(header, 9));
+            TimeSpan interval = TimeSpan.FromSeconds(toNumber(header, 5));
             labSetTime.Text = (string)languageHashTable["labSetTime".ToLower()] + StartRecordTime.Subtract(delay).ToString("yyyy-MM-dd HH:mm:ss");
             labDelay.Text = (string)languageHashTable["labDelay".ToLower()] + delay;
             LabStartTime.Text = (string)languageHashTable["LabStartTime".ToLower()] + StartRecordTime.ToString("yyyy-MM-dd HH:mm:ss");
@@ -134,7 +135,7 @@ namespace TEMPerLive
         // The note of a reading beyond the limits; the limits are in the chosen unit.
         private string limitNote(double celsius, decimal up, decimal down)
         {
-            double temperature = CorF ? celsius : celsius * 1.8 + 32;
+            double temperature = toUnit(celsius);
             if (temperature > (double)up)
                 return (string)languageHashTable["overUp".ToLower()];
             if (temperature < (double)down)
@@ -168,7 +169,7 @@ namespace TEMPerLive
             item.SubItems.Add(showTemperature(celsius));
             item.SubItems.Add(limitNote(celsius, NupUpLimit.Value, NupDown.Value));
             if (CreateCurveFlag)
-                axTChart1.Series(0).AddXY(number, CorF ? celsius : celsius * 1.8 + 32, now, 1);
+                axTChart1.Series(0).AddXY(number, toUnit(celsius), now, 1);
         }
 
         private void btnStopRead_Click(object sender, EventArgs e)
