@@ -284,12 +284,18 @@ namespace TEMPerLive
 
         public bool EEPORMReadTest(int bank)
         {
-            return sendCommand(new byte[] { 36, 11, 2, (byte)bank, 0, 85 }, 5) && arrRXD[3] == 0;
+            return EEPORMTest(bank, 0);
         }
 
         public bool EEPORMWritTest(int bank)
         {
-            return sendCommand(new byte[] { 36, 11, 2, (byte)bank, 1, 85 }, 5) && arrRXD[3] == 0;
+            return EEPORMTest(bank, 1);
+        }
+
+        // Command 11 tests one bank, reading (0) or writing (1); 0 in the reply is a pass.
+        private bool EEPORMTest(int bank, byte write)
+        {
+            return sendCommand(new byte[] { 36, 11, 2, (byte)bank, write, 85 }, 5) && arrRXD[3] == 0;
         }
     }
 }

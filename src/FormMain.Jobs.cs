@@ -11,13 +11,18 @@ namespace TEMPerLive
         // Set by btnStopUpload to end the pulling of the records.
         private bool stopUpload = false;
 
-        private void btnStartSave_Click(object sender, EventArgs e)
+        // While another operation holds the port it is shown instead, and true is given.
+        private bool showBusy()
         {
             if (IsWhereUsing != 0)
-            {
                 showUsing(IsWhereUsing);
+            return IsWhereUsing != 0;
+        }
+
+        private void btnStartSave_Click(object sender, EventArgs e)
+        {
+            if (showBusy())
                 return;
-            }
             if (golabletnRecorRefresh)
             {
                 showUsing(4);
@@ -31,11 +36,8 @@ namespace TEMPerLive
 
         private void btnUpload_Click(object sender, EventArgs e)
         {
-            if (IsWhereUsing != 0)
-            {
-                showUsing(IsWhereUsing);
+            if (showBusy())
                 return;
-            }
             IsWhereUsing = 2;
             stopUpload = false;
             btnUpload.Enabled = false;
@@ -145,11 +147,8 @@ namespace TEMPerLive
 
         private void btnReadNow_Click(object sender, EventArgs e)
         {
-            if (IsWhereUsing != 0)
-            {
-                showUsing(IsWhereUsing);
+            if (showBusy())
                 return;
-            }
             IsWhereUsing = 1;
             btnReadNow.Enabled = false;
             btnStopRead.Enabled = true;
@@ -196,11 +195,8 @@ namespace TEMPerLive
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (IsWhereUsing != 0)
-            {
-                showUsing(IsWhereUsing);
+            if (showBusy())
                 return;
-            }
             if (DialogResult.Yes != MessageBox.Show(this, (string)languageHashTable["FormatAsk".ToLower()], "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                 return;
             StopRecord();
@@ -215,11 +211,8 @@ namespace TEMPerLive
         // The 16 user characters follow the 4-character factory serial.
         private void btnUpdateTEMPerNO_Click(object sender, EventArgs e)
         {
-            if (IsWhereUsing != 0)
-            {
-                showUsing(IsWhereUsing);
+            if (showBusy())
                 return;
-            }
             IsWhereUsing = 7;
             string userID = txtTEMPerNO.Text.Length > 4 ? txtTEMPerNO.Text.Substring(4) : "";
             bool written = addWriteSixteen(Encoding.ASCII.GetBytes(userID.PadRight(16)));
