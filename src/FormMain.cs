@@ -646,6 +646,7 @@ namespace TEMPerLive
                 }
                 catch
                 {
+                    IsWhereUsing = 0;
                     return;
                 }
                 if (RXDlength == 31)
@@ -683,6 +684,7 @@ namespace TEMPerLive
                             else
                                 proEEpormPercent.Value = TimeWaitResponds;
                             CloseUploadCommand();
+                            return;
                         }
                         else
                         {
@@ -708,7 +710,7 @@ namespace TEMPerLive
         /// <summary>
         /// This runs on a worker thread. It resends stop-upload (command 33) until 36,161,0,85
         /// arrives, which sets count to TimeWaitResponds and ends the outer loop. IsWhereUsing
-        /// stays 17 while this is going on.
+        /// is 17 while this is going on and 0 when it ends, also on a closed port.
         /// </summary>
         public void ThreadCloseUpload()
         {
@@ -736,6 +738,9 @@ namespace TEMPerLive
                     }
                     catch
                     {
+                        IsWhereUsing = 0;
+                        btnUpload.Enabled = true;
+                        btnStopUpload.Enabled = false;
                         return;
                     }
                     if (RXDlength == 4)

@@ -26,6 +26,15 @@ namespace TEMPerLive.Tests
                 Assert.Equal("Limits (up / down): 30 / 10", Text(formMain, "labLimit"));
                 Assert.Equal("0.003%", Text(formMain, "lblPercent"));
                 Assert.Equal("Capacity: 100000", Text(formMain, "labelTotal"));
+
+                // A reading right after the Device tab's read keeps every row.
+                Assert.True(WaitFor(() => formMain.getWhatDoing() == 0));
+                Tab(formMain, 3);
+                Click(formMain, "btnReadNow");
+                Pump(11000);
+                Click(formMain, "btnStopRead");
+                Assert.Equal(logger.Output.FindAll(line => line != null && line.StartsWith("<- 24 01 01")).Count, Find<ListView>(formMain, "lvwRealTime").Items.Count);
+                Assert.Single(logger.Output.FindAll(line => line == "<- 24 21 01 00 55"));
                 parent.Close();
             }
         }

@@ -107,6 +107,29 @@ namespace TEMPerLive.Tests
         }
 
         [Fact]
+        public void ReadsBeforeConnectingLeaveTheWindowFree()
+        {
+            using (Logger logger = new Logger())
+            {
+                FormMain formMain;
+                FormParent parent = Start(out formMain);
+                Tab(formMain, 4);
+                Pump(500);
+                Assert.True(WaitFor(() => formMain.getWhatDoing() == 0));
+                Upload(formMain);
+                Assert.True(logger.Login(formMain, "1234"));
+                Tab(formMain, 3);
+                Click(formMain, "btnReadNow");
+                Assert.True(WaitFor(() => Find<ListView>(formMain, "lvwRealTime").Items.Count > 0));
+                Click(formMain, "btnStopRead");
+                Upload(formMain);
+                Tab(formMain, 4);
+                Assert.True(WaitFor(() => logger.Output.FindAll(line => line == "<- 24 20 01 00 55").Count == 2));
+                parent.Close();
+            }
+        }
+
+        [Fact]
         public void ExportWritesTheSummaryAndTheRecords()
         {
             using (Logger logger = new Logger("21.5 22.0 -3.4"))
