@@ -228,6 +228,7 @@ namespace TEMPerLive
 						writeAddressValue(buffer);
 						// The offset is kept locally only after both writes have been sent.
 						errorRepair = Convert.ToDouble(txtRepair.Text);
+						isErrorRepair = true;
 						MessageBox.Show("OK");
 					}
 					else
@@ -256,6 +257,7 @@ namespace TEMPerLive
 						buffer[6]=(byte)writeB;
 						writeAddressValue(buffer);
 						errorRepair = Convert.ToDouble(txtRepair.Text);
+						isErrorRepair = true;
 						MessageBox.Show("OK");
 					}
 					else
@@ -286,6 +288,7 @@ namespace TEMPerLive
 				buffer[6]=0x00;
 				writeAddressValue(buffer);
 				errorRepair = Convert.ToDouble(txtRepair.Text);
+				isErrorRepair = true;
 				MessageBox.Show("OK");
 			}
 		}
@@ -646,8 +649,7 @@ namespace TEMPerLive
 			string str="";
 			if(opendialog.ShowDialog()==DialogResult.OK && opendialog.FileName!="")
 			{
-				// The file type is taken from the text after the first dot in the full path.
-				if(opendialog.FileName.Split(new char[]{'.'})[1] == "txt")//读取
+				if(Path.GetExtension(opendialog.FileName) == ".txt")//读取
 				{
 					StreamReader r1=new StreamReader(opendialog.FileName); 
 					try					
@@ -698,7 +700,7 @@ namespace TEMPerLive
 					{
 					}
 				}
-				else if (opendialog.FileName.Split(new char[]{'.'})[1] == "csv")
+				else if (Path.GetExtension(opendialog.FileName) == ".csv")
 				{
 					StreamReader r1=new StreamReader(opendialog.FileName); 
 					try					

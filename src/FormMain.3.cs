@@ -400,6 +400,7 @@ namespace TEMPerLive
             {
                 try
                 {
+                    printDocumentMain.PrintController = new System.Drawing.Printing.StandardPrintController();
                     printDocumentMain.Print();
                 }
                 catch

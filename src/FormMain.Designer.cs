@@ -471,6 +471,7 @@ namespace TEMPerLive
             // 
             // tabPageUpload
             // 
+            this.tabPageUpload.Controls.Add(this.plPrint);
             this.tabPageUpload.Controls.Add(this.btnUpload);
             this.tabPageUpload.Controls.Add(this.btnStopUpload);
             this.tabPageUpload.Controls.Add(this.lblPlan);
@@ -487,7 +488,6 @@ namespace TEMPerLive
             this.tabPageUpload.Controls.Add(this.LabMinTemp);
             this.tabPageUpload.Controls.Add(this.LabLEDread1);
             this.tabPageUpload.Controls.Add(this.LabTotalLog);
-            this.tabPageUpload.Controls.Add(this.plPrint);
             this.tabPageUpload.Controls.Add(this.dgvShowTemperature);
             this.tabPageUpload.Name = "tabPageUpload";
             // 

@@ -63,6 +63,10 @@ namespace TEMPerLive
             dtTemperatrue.Columns.Add("DateTime");
             dtTemperatrue.Columns.Add("Temperature");
             dtTemperatrue.Columns.Add("Note");
+            // Columns of its own, so that binding keeps the headers that languageSet gives them.
+            dgvShowTemperature.AutoGenerateColumns = false;
+            foreach (DataColumn column in dtTemperatrue.Columns)
+                dgvShowTemperature.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column.ColumnName });
             dgvShowTemperature.DataSource = dtTemperatrue;
         }
 

@@ -26,7 +26,8 @@ namespace TEMPerLive
             {
                 saveFileDialogSaveData.FileName = "Thermograph_" + lblTemperNO.Text.Split(':')[0] + "_" + StartRecordTime.Year + "-" + StartRecordTime.Month + "-" + StartRecordTime.Day + " " + StartRecordTime.Hour + "-" + StartRecordTime.Minute;
             }
-            saveFileDialogSaveData.ShowDialog();
+            if (saveFileDialogSaveData.ShowDialog() != DialogResult.OK)
+                return;
             SaveFileName = saveFileDialogSaveData.FileName;
             if (SaveFileName != null && SaveFileName.Trim() != "")
             {
@@ -240,6 +241,7 @@ namespace TEMPerLive
                     writeAdd[5] = 95;
                     sendArrUse[6] = scheduleCount[2];
                     writeAddressValue(writeAdd);
+                    labTimes.Text = Countuse + (string)languageHashTable["times"];
                 }
                 catch
                 {

@@ -80,6 +80,7 @@ namespace TEMPerLive
             // 
             this.txtLoginAllPassword.MaxLength = 4;
             this.txtLoginAllPassword.Name = "txtLoginAllPassword";
+            this.txtLoginAllPassword.TextBox.MinimumSize = new System.Drawing.Size(60, 0);
             // 
             // lvwInfo
             // 

@@ -72,6 +72,8 @@ namespace TEMPerLive.Tests
                 Assert.Equal(new[] { "The logger is recording. Stop it and preset again?", "Preset succeeded" }, Preset(formMain, DialogResult.Yes));
                 Assert.True(logger.Said("<- 24 04 01 00 55"));
                 Assert.Equal(2, logger.Output.FindAll(line => line != null && line.StartsWith("<- 24 03 11")).Count);
+                Assert.Equal(2, Read(formMain, 93));
+                Assert.Equal("2x", Text(formMain, "labTimes"));
                 parent.Close();
             }
         }

@@ -68,6 +68,7 @@ namespace TEMPerLive.Tests
                 repair.Text = "2.7";
                 Assert.Equal(new[] { "OK" }, Answer(DialogResult.OK, delegate { Click(formMain, "btnAppReapir"); }));
                 Assert.Equal(new[] { 52, 7 }, new int[] { Read(formMain, 0x60), Read(formMain, 0x61) });
+                Assert.True(formMain.isErrorRepair);
                 Assert.Equal("22.7C", LiveReading(formMain));
                 repair.Text = "-1,5";
                 Answer(DialogResult.OK, delegate { Click(formMain, "btnAppReapir"); });

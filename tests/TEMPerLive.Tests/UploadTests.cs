@@ -136,7 +136,7 @@ namespace TEMPerLive.Tests
             {
                 FormMain formMain;
                 FormParent parent = Start(out formMain);
-                string name = Path.Combine(Path.GetTempPath(), "export" + Guid.NewGuid().ToString("N"));
+                string name = Path.Combine(Path.GetTempPath(), "export." + Guid.NewGuid().ToString("N"));
                 string txt = name + ".txt", csv = name + ".csv";
                 Tab(formMain, 1);
                 Answer(DialogResult.OK, delegate { Click(formMain, "btnExportData"); }, FileName(txt));
@@ -146,6 +146,8 @@ namespace TEMPerLive.Tests
 
                 parent = Recorded(logger, 3, out formMain);
                 Upload(formMain);
+                Answer(DialogResult.OK, delegate { Click(formMain, "btnExportData"); }, dialog => dialog.DialogResult = DialogResult.Cancel);
+                Assert.Empty(Directory.GetFiles(".", "Thermograph_*"));
                 Answer(DialogResult.OK, delegate { Click(formMain, "btnExportData"); }, FileName(txt));
                 Answer(DialogResult.OK, delegate { Click(formMain, "btnExportData"); }, FileName(csv));
                 string[] lines = File.ReadAllLines(txt);
