@@ -16,6 +16,8 @@ namespace TEMPerLive.Tests
     {
         public static FormParent Start(out FormMain formMain)
         {
+            // Keeps the pointer off the windows, whose hover hints would change the status text.
+            Cursor.Position = System.Drawing.Point.Empty;
             FormParent parent = new FormParent();
             parent.Show();
             Pump(300);
