@@ -64,11 +64,10 @@ namespace TEMPerLive.Tests
         [Fact]
         public void NewLoggerTakesThePasswordAndShowsItsInformation()
         {
-            FormMain formMain;
-            FormParent parent = Start(out formMain);
             using (Logger logger = new Logger("--serial T042"))
             {
-                Assert.True(logger.Login(formMain, "1234"));
+                FormMain formMain;
+                FormParent parent = logger.Start(out formMain);
                 Assert.True(logger.Said("<- 24 71 04 00 00 03 34 55"));
                 Assert.True(logger.Said("<- 24 71 04 00 00 5d 00 55"));
                 Assert.Equal("NO:T042" + new string(' ', 16), Text(formMain, "lblTemperNO"));
@@ -130,11 +129,10 @@ namespace TEMPerLive.Tests
         [Fact]
         public void DisconnectAndExit()
         {
-            FormMain formMain;
-            FormParent parent = Start(out formMain);
             using (Logger logger = new Logger("--password 1234"))
             {
-                Assert.True(logger.Login(formMain, "1234"));
+                FormMain formMain;
+                FormParent parent = logger.Start(out formMain);
                 Click(formMain, "btnDisconnect");
                 Assert.False(Get<SerialPort>(formMain, "SP").IsOpen);
                 Assert.False(Get<bool>(formMain, "loginSuecces"));

@@ -39,11 +39,10 @@ namespace TEMPerLive.Tests
         [Fact]
         public void PresetStartsTheRecordingAfterTheDelay()
         {
-            FormMain formMain;
-            FormParent parent = Start(out formMain);
             using (Logger logger = new Logger())
             {
-                Assert.True(logger.Login(formMain, "1234"));
+                FormMain formMain;
+                FormParent parent = logger.Start(out formMain);
                 SetPreset(formMain, 2, 30, 10);
                 Find<DateTimePicker>(formMain, "dateTimePicker1").Value = DateTime.Now.AddSeconds(5.5);
                 Assert.Equal(new[] { "Preset succeeded" }, Preset(formMain));
@@ -62,11 +61,10 @@ namespace TEMPerLive.Tests
         [Fact]
         public void SecondPresetStopsTheRecordingFirst()
         {
-            FormMain formMain;
-            FormParent parent = Start(out formMain);
             using (Logger logger = new Logger())
             {
-                Assert.True(logger.Login(formMain, "1234"));
+                FormMain formMain;
+                FormParent parent = logger.Start(out formMain);
                 SetPreset(formMain, 1, 30, 10);
                 Preset(formMain);
                 Assert.Equal(new[] { "The logger is recording. Stop it and preset again?", "Preset succeeded" }, Preset(formMain, DialogResult.Yes));
@@ -81,11 +79,10 @@ namespace TEMPerLive.Tests
         [Fact]
         public void FahrenheitLimitsAreSentInCelsiusToTheLedView()
         {
-            FormMain formMain;
-            FormParent parent = Start(out formMain);
             using (Logger logger = new Logger())
             {
-                Assert.True(logger.Login(formMain, "1234"));
+                FormMain formMain;
+                FormParent parent = logger.Start(out formMain);
                 SetPreset(formMain, 1, 50, 41, false);
                 Preset(formMain);
                 Assert.True(logger.Said("<- 24 05 02 0a 05 55"));
@@ -97,11 +94,10 @@ namespace TEMPerLive.Tests
         [Fact]
         public void PresetWhileBusyShowsTheBusyOperation()
         {
-            FormMain formMain;
-            FormParent parent = Start(out formMain);
             using (Logger logger = new Logger())
             {
-                Assert.True(logger.Login(formMain, "1234"));
+                FormMain formMain;
+                FormParent parent = logger.Start(out formMain);
                 TabControl tabs = Find<TabControl>(formMain, "tabMain");
                 tabs.SelectedIndex = 3;
                 Click(formMain, "btnReadNow");
