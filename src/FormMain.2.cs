@@ -124,7 +124,8 @@ namespace TEMPerLive
 				// is 0.
 				IsWhereUsing = 19;
 				//读取最高温度
-				labMaxTemprature.Text = getMaxTemp();
+				string maxTemp = getMaxTemp();
+				updateWindow(delegate { labMaxTemprature.Text = maxTemp; });
 				// RB is the pause kept between consecutive device requests.
 				Thread.Sleep(RB);
 				//读取上下限值

@@ -157,6 +157,14 @@ namespace TEMPerLive
             return whole + (whole < 0 ? -tenths : tenths) / 10.0;
         }
 
+        // Runs update on the window's thread, for the device reads of the worker threads; a
+        // closed window is left alone.
+        private void updateWindow(MethodInvoker update)
+        {
+            if (IsHandleCreated)
+                BeginInvoke(update);
+        }
+
         // A Celsius value in the chosen unit.
         private double toUnit(double celsius)
         {
@@ -238,7 +246,8 @@ namespace TEMPerLive
             byte[] command = { 0x24, 0x70, 0x03, 0x00, 0x00, 69, 0x55 };
             int up = readAddresValue(command) - 50;
             command[5] = 70;
-            labLimit.Text = (string)languageHashTable["labLimit".ToLower()] + up + " / " + (readAddresValue(command) - 50);
+            int down = readAddresValue(command) - 50;
+            updateWindow(delegate { labLimit.Text = (string)languageHashTable["labLimit".ToLower()] + up + " / " + down; });
         }
 
         public string Chr(byte code)

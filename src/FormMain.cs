@@ -626,7 +626,7 @@ namespace TEMPerLive
             // message.
             if (IsWhereUsing != 19)
             {
-                toolLabMain.Text = "read EEPORM's use is error!";
+                updateWindow(delegate { toolLabMain.Text = "read EEPORM's use is error!"; });
                 return;
             }
 
@@ -661,7 +661,7 @@ namespace TEMPerLive
                         if (arrRXD[3] == 255 && arrRXD[4] == 255 && arrRXD[5] == 255 && arrRXD[6] == 255 && arrRXD[7] == 255)
                         {
                             IsWhereUsing = 0;
-                            btnStopUpload.Enabled = false;
+                            updateWindow(delegate { btnStopUpload.Enabled = false; });
                             CloseUploadCommand();
                             return;
                         }
@@ -675,23 +675,26 @@ namespace TEMPerLive
                             // Bytes 21 to 24 are combined least-significant first, using the X_8,
                             // X_16 and X_24 multipliers, into the number of stored records.
                             TotalRecord = (arrRXD[21]) + (arrRXD[22] * X_8) + (arrRXD[23] * X_16) + (arrRXD[24] * X_24);
-                            labelUse.Text = (string)languageHashTable["Used".ToLower()] + TotalRecord;
                             // Memory use as a percentage of glabal_OneHundredThousand. The
                             // progress bar is given (int)a only when a is at most 100; otherwise
                             // it gets TimeWaitResponds.
                             double a = TotalRecord / Double.Parse(glabal_OneHundredThousand.ToString()) * 100;
-                            lblPercent.Text = a + "%";
-                            if (a <= 100)
-                                proEEpormPercent.Value = (int)a;
-                            else
-                                proEEpormPercent.Value = TimeWaitResponds;
+                            updateWindow(delegate
+                            {
+                                labelUse.Text = (string)languageHashTable["Used".ToLower()] + TotalRecord;
+                                lblPercent.Text = a + "%";
+                                if (a <= 100)
+                                    proEEpormPercent.Value = (int)a;
+                                else
+                                    proEEpormPercent.Value = TimeWaitResponds;
+                            });
                             CloseUploadCommand();
                             return;
                         }
                         else
                         {
                             CloseUploadCommand();
-                            MessageBox.Show(this, "The Temperatrue's data is error", "error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            updateWindow(delegate { MessageBox.Show(this, "The Temperatrue's data is error", "error", MessageBoxButtons.OK, MessageBoxIcon.Error); });
                             return;
                         }
                     }
@@ -711,8 +714,9 @@ namespace TEMPerLive
 
         /// <summary>
         /// This runs on a worker thread. It resends stop-upload (command 33) until 36,161,0,85
-        /// arrives, which sets count to TimeWaitResponds and ends the outer loop. IsWhereUsing
-        /// is 17 while this is going on and 0 when it ends, also on a closed port.
+        /// arrives, which sets count to TimeWaitResponds and ends the outer loop, or 81 times
+        /// without it. IsWhereUsing is 17 while this is going on and 0 when it ends, also on a
+        /// closed port.
         /// </summary>
         public void ThreadCloseUpload()
         {
@@ -741,8 +745,7 @@ namespace TEMPerLive
                     catch
                     {
                         IsWhereUsing = 0;
-                        btnUpload.Enabled = true;
-                        btnStopUpload.Enabled = false;
+                        updateWindow(delegate { btnUpload.Enabled = true; btnStopUpload.Enabled = false; });
                         return;
                     }
                     if (RXDlength == 4)
@@ -764,12 +767,10 @@ namespace TEMPerLive
                 }
                 SP.DiscardInBuffer();
                 SP.DiscardOutBuffer();
+                count += 1;
             }
-            count += 1;
             IsWhereUsing = 0;
-            // These controls are changed from the worker thread, not the UI thread.
-            btnUpload.Enabled = true;
-            btnStopUpload.Enabled = false;
+            updateWindow(delegate { btnUpload.Enabled = true; btnStopUpload.Enabled = false; });
             Thread.CurrentThread.Abort();
         }
 

@@ -20,8 +20,10 @@ namespace TEMPerLive.Tests
             {
                 FormMain formMain;
                 FormParent parent = UploadTests.Recorded(logger, 3, out formMain);
+                Control.CheckForIllegalCrossThreadCalls = true;
                 Tab(formMain, 4);
                 Assert.True(WaitFor(() => Find<Label>(formMain, "labelUse").Text == "Used: 3"));
+                Control.CheckForIllegalCrossThreadCalls = false;
                 Assert.Equal("22.0C", Text(formMain, "labMaxTemprature"));
                 Assert.Equal("Limits (up / down): 30 / 10", Text(formMain, "labLimit"));
                 Assert.Equal("0.003%", Text(formMain, "lblPercent"));

@@ -1,5 +1,8 @@
 using System;
 using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
@@ -102,6 +105,9 @@ namespace TEMPerLive.Tests
                 Assert.True(WaitFor(() => Find<Button>(formMain, "btnUpload").Enabled));
                 Assert.InRange(records.Rows.Count, 64, 80000);
                 Assert.Equal(0, formMain.readAddresValue(new byte[] { 0x24, 0x70, 0x03, 0x00, 0x00, 93, 0x55 }));
+                Process.Start("kill", "-STOP " + Get<Process>(logger, "standIn").Id);
+                Click(formMain, "btnUpload");
+                Assert.True(WaitFor(() => Find<Button>(formMain, "btnUpload").Enabled, 90000));
                 parent.Close();
             }
         }
