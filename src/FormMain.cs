@@ -264,10 +264,10 @@ namespace TEMPerLive
                 else
                     setLHTempView[3] = (byte)(this.NupUpLimit.Value + 128);
                 // In Fahrenheit mode the byte is overwritten with the Celsius equivalent, so 50 F
-                // is sent as (50-32)/1.8 = 10. In this mode the zero and negative rules above do
-                // not apply.
+                // is sent as (50-32)/1.8 = 10. In this mode the zero rule above does not apply;
+                // a value below zero is shifted by 128 as above (% 128 leaves the others).
                 if (!CorF)
-                    setLHTempView[3] = (byte)(((int)NupUpLimit.Value - 32) / 1.8);
+                    setLHTempView[3] = (byte)(((int)(((int)NupUpLimit.Value - 32) / 1.8) + 128) % 128);
 
                 if (NupDown.Value >= 0)
                     if (NupDown.Value == 0)
@@ -278,7 +278,7 @@ namespace TEMPerLive
                     setLHTempView[4] = (byte)(this.NupDown.Value + 128);
 
                 if (!CorF)
-                    setLHTempView[4] = (byte)(((int)NupDown.Value - 32) / 1.8);
+                    setLHTempView[4] = (byte)(((int)(((int)NupDown.Value - 32) / 1.8) + 128) % 128);
 
                 if (SP.IsOpen == true)
                 {
@@ -339,16 +339,16 @@ namespace TEMPerLive
                 // saveDate[5..8]. For example, 1 h 2 m 3 s is 3723 s, giving time2 = 14 and time1
                 // = 139 (14*256 + 139), with the upper bytes zero.
                 time4 = TotalTime / X_24;
-                time3 = (TotalTime - (time4 * 1677216)) / 65536;
-                time2 = (TotalTime - (time4 * 1677216) - (time3 * 65536)) / 256;
-                time1 = (TotalTime - (time4 * 1677216) - (time3 * 65536) - (time2 * 256));
+                time3 = (TotalTime - (time4 * X_24)) / 65536;
+                time2 = (TotalTime - (time4 * X_24) - (time3 * 65536)) / 256;
+                time1 = (TotalTime - (time4 * X_24) - (time3 * 65536) - (time2 * 256));
 
                 // TotalSecond, the start delay, is split the same way into saveDate[9..12], low
                 // byte first.
-                delayed4 = TotalSecond / 1677216;
-                delayed3 = (TotalSecond - (delayed4 * 1677216)) / 65536;
-                delayed2 = (TotalSecond - (delayed4 * 1677216) - (delayed3 * 65536)) / 256;
-                delayed1 = (TotalSecond - (delayed4 * 1677216) - (delayed3 * 65536) - (delayed2 * 256));
+                delayed4 = TotalSecond / X_24;
+                delayed3 = (TotalSecond - (delayed4 * X_24)) / 65536;
+                delayed2 = (TotalSecond - (delayed4 * X_24) - (delayed3 * 65536)) / 256;
+                delayed1 = (TotalSecond - (delayed4 * X_24) - (delayed3 * 65536) - (delayed2 * 256));
 
                 // The 21-byte preset frame is laid out as: 36 header, command 3, length 17, 0, LED
                 // blink, interval (4), delay (4), year since 2000, month, day, hour, minute,
@@ -450,6 +450,8 @@ namespace TEMPerLive
 
         private void lstIntervalH_ValueChanged(object sender, EventArgs e)
         {
+            if (isLoad && lstIntervalH.Value == 0 && lstIntervalM.Value == 0 && lstIntervalS.Value == 0)
+                lstIntervalS.Value = 1;
             Properties.Settings.Default.RecordHour = (int)lstIntervalH.Value;
             Properties.Settings.Default.Save();
             showNumInLab();
@@ -477,6 +479,8 @@ namespace TEMPerLive
 
         private void lstIntervalM_ValueChanged(object sender, EventArgs e)
         {
+            if (isLoad && lstIntervalH.Value == 0 && lstIntervalM.Value == 0 && lstIntervalS.Value == 0)
+                lstIntervalS.Value = 1;
             Properties.Settings.Default.RecordMin = (int)lstIntervalM.Value;
             Properties.Settings.Default.Save();
             showNumInLab();

@@ -66,6 +66,10 @@ namespace TEMPerLive.Tests
                 FormMain formMain;
                 FormParent parent = logger.Start(out formMain);
                 SetPreset(formMain, 1, 30, 10);
+                Find<NumericUpDown>(formMain, "lstIntervalM").Value = 1;
+                Find<NumericUpDown>(formMain, "lstIntervalS").Value = 0;
+                SetPreset(formMain, 0, 30, 10);
+                Assert.Equal(1, Find<NumericUpDown>(formMain, "lstIntervalS").Value);
                 Preset(formMain);
                 Assert.Equal(new[] { "The logger is recording. Stop it and preset again?", "Preset succeeded" }, Preset(formMain, DialogResult.Yes));
                 Assert.True(logger.Said("<- 24 04 01 00 55"));
@@ -83,9 +87,9 @@ namespace TEMPerLive.Tests
             {
                 FormMain formMain;
                 FormParent parent = logger.Start(out formMain);
-                SetPreset(formMain, 1, 50, 41, false);
+                SetPreset(formMain, 1, 50, 20, false);
                 Preset(formMain);
-                Assert.True(logger.Said("<- 24 05 02 0a 05 55"));
+                Assert.True(logger.Said("<- 24 05 02 0a 7a 55"));
                 Find<RadioButton>(formMain, "RBunitC").Checked = true;
                 parent.Close();
             }
