@@ -215,7 +215,9 @@ namespace TEMPerLive
 					{
 						// The whole part is stored with an offset of 50, so the byte stays in
 						// 30..70; for example "2.7" writes 52 to address 0x60 and 7 to address
-						// 0x61.
+						// 0x61. A whole part of 0 can't carry a minus sign, so the digit does.
+						if(writeA == 0 && this.txtRepair.Text.IndexOf('-') != -1)
+							writeB = -writeB;
 						writeA = writeA +50;
 						// A write request: 0x24, 0x71, length 4, two zero bytes, the address at
 						// index 5, the value at index 6, then 0x55.
@@ -228,7 +230,7 @@ namespace TEMPerLive
 						buffer[6]=(byte)writeB;
 						writeAddressValue(buffer);
 						// The offset is kept locally only after both writes have been sent.
-						errorRepair = Convert.ToDouble(txtRepair.Text);
+						errorRepair = toTemperature(writeA, writeB);
 						isErrorRepair = true;
 						MessageBox.Show("OK");
 					}
@@ -250,6 +252,8 @@ namespace TEMPerLive
 				{
 					if(writeB >= 0 && writeB <= 9)
 					{
+						if(writeA == 0 && this.txtRepair.Text.IndexOf('-') != -1)
+							writeB = -writeB;
 						writeA = writeA +50;
 						byte[] buffer = new byte[]{0x24,0x71,0x04,0x00,0x00,0x60,0x00,0x55};
 						buffer[6]=(byte)writeA;
@@ -257,7 +261,7 @@ namespace TEMPerLive
 						buffer[5]=0x61;
 						buffer[6]=(byte)writeB;
 						writeAddressValue(buffer);
-						errorRepair = Convert.ToDouble(txtRepair.Text);
+						errorRepair = toTemperature(writeA, writeB);
 						isErrorRepair = true;
 						MessageBox.Show("OK");
 					}

@@ -150,10 +150,12 @@ namespace TEMPerLive
                 errorRepair = toTemperature(whole, tenths);
         }
 
-        // Whole degrees + 50 and a tenths digit that takes the sign of the whole part.
+        // Whole degrees + 50 and a tenths digit that takes the sign of the whole part; with a
+        // whole part of 0 the digit carries the sign itself.
         private double toTemperature(int wholePlus50, int tenths)
         {
             int whole = wholePlus50 - 50;
+            tenths = (sbyte)tenths;
             return whole + (whole < 0 ? -tenths : tenths) / 10.0;
         }
 

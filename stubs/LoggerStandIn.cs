@@ -315,12 +315,13 @@ class LoggerStandIn
         if (Mem[71] == 0xFF || t > Decode(71))
         {
             Mem[71] = (byte)(t / 10 + 50);
-            Mem[72] = (byte)Math.Abs(t % 10);
+            Mem[72] = (byte)(t > -10 ? t % 10 : -(t % 10));
         }
         return t;
     }
 
-    // Whole degrees + 50 at addr, tenths digit at addr + 1, the sign taken from the whole part.
+    // Whole degrees + 50 at addr, tenths digit at addr + 1, the sign taken from the whole part;
+    // with a whole part of 0 the digit carries it (-0.5 is 50, -5).
     static int Decode(int addr)
     {
         if (Mem[addr] == 0xFF)
@@ -328,7 +329,7 @@ class LoggerStandIn
             return 0;
         }
         int whole = Mem[addr] - 50;
-        int tenths = Mem[addr + 1] == 0xFF ? 0 : Mem[addr + 1];
+        int tenths = (sbyte)Mem[addr + 1];
         return whole * 10 + (whole < 0 ? -tenths : tenths);
     }
 

@@ -76,6 +76,10 @@ namespace TEMPerLive.Tests
                 Answer(DialogResult.OK, delegate { Click(formMain, "btnAppReapir"); });
                 Assert.Equal(new[] { 49, 5 }, new int[] { Read(formMain, 0x60), Read(formMain, 0x61) });
                 Assert.Equal("18.5C", LiveReading(formMain));
+                Assert.Equal(-1.5, formMain.errorRepair);
+                repair.Text = "-0.5";
+                Answer(DialogResult.OK, delegate { Click(formMain, "btnAppReapir"); });
+                Assert.Equal("19.5C", LiveReading(formMain));
                 foreach (string[] wrong in new[] { new[] { "25", "The value must be -20 to 20" }, new[] { "2.12", "The tenths digit must be 0 to 9" }, new[] { "", "Please enter a number" } })
                 {
                     repair.Text = wrong[0];
