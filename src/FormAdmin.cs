@@ -535,10 +535,10 @@ namespace TEMPerLive
             if (f.testRecord())
             {
                 labTestRecord.Text = "Test record start!";
+                labTestRecord.ForeColor = System.Drawing.SystemColors.ControlText;
             }
             else
             {
-                // The red color is set only on failure and is not reset by the success branch.
                 labTestRecord.Text = "Test record eror";
                 labTestRecord.ForeColor = System.Drawing.Color.Red;
             }

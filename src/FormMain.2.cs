@@ -538,7 +538,7 @@ namespace TEMPerLive
 				else
 				{
                    // Forbidding restore needs the user to confirm; if the write fails, the radio
-                   // button is unchecked again.
+                   // button is unchecked again, and if the user says no, Enable is checked again.
                    if(DialogResult.Yes== MessageBox.Show(this,(string)languageHashTable["RestorPwd".ToLower()],"Waring",MessageBoxButtons.YesNo,MessageBoxIcon.Warning))
 					{
 						if(!setRestor(true))
@@ -547,6 +547,8 @@ namespace TEMPerLive
 							MessageBox.Show("Set failed".ToLower());
 						}
 					}
+					else
+						rabPasswordEnable.Checked = true;
 				}
 			}
 		}
@@ -704,6 +706,7 @@ namespace TEMPerLive
 					catch(Exception)
 					{
 					}
+					r1.Close();
 				}
 				else if (Path.GetExtension(opendialog.FileName) == ".csv")
 				{
@@ -749,6 +752,7 @@ namespace TEMPerLive
 					catch(Exception)
 					{
 					}
+					r1.Close();
 				}
 				else 
 				{

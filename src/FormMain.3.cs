@@ -141,10 +141,18 @@ namespace TEMPerLive
             // for the write command.
             byte[] bytesWrite = { 0x24, 0x71, 0x04, 0x00, 0x00, 0x00, 0x00, 0x55 };
 
-            // Int32.Parse throws on text that is not a number. The unchecked byte cast keeps only
-            // the low 8 bits, so 300 becomes 44.
-            bytesWrite[5] = (byte)Int32.Parse(txtAddress.Text);
-            bytesWrite[6] = (byte)Int32.Parse(txtAddValue.Text);
+            // Text that is not a number is refused. The unchecked byte cast keeps only the low 8
+            // bits, so 300 becomes 44.
+            try
+            {
+                bytesWrite[5] = (byte)Int32.Parse(txtAddress.Text);
+                bytesWrite[6] = (byte)Int32.Parse(txtAddValue.Text);
+            }
+            catch
+            {
+                MessageBox.Show((string)languageHashTable["shuRuShuZi".ToLower()]);
+                return;
+            }
             byteCommand = bytesWrite;
 
             if (writeAddressValue(byteCommand) == false)
@@ -163,7 +171,15 @@ namespace TEMPerLive
             byte[] bytesWrite = { 0x24, 0x70, 0x03, 0x00, 0x00, 0x00, 0x55 };
 
 
-            bytesWrite[5] = (byte)Int32.Parse(txtAddress.Text);
+            try
+            {
+                bytesWrite[5] = (byte)Int32.Parse(txtAddress.Text);
+            }
+            catch
+            {
+                MessageBox.Show((string)languageHashTable["shuRuShuZi".ToLower()]);
+                return;
+            }
             byteCommand = bytesWrite;
 
             // Shows whatever readAddresValue returns, including any value it uses to report
@@ -185,9 +201,10 @@ namespace TEMPerLive
             int height = printDocumentMain.DefaultPageSettings.PaperSize.Height - 250;
             int len = (int)Math.Floor(height / fontHeight);
 
-            // Page count for the page selector is the row count plus 12 header lines, spread over
-            // two columns of len rows each. With 200 rows and len = 61: ceil(212 / 122) = 2 pages.
-            long countPage = (long)Math.Ceiling((dtTemperatrue.Rows.Count + 12) / (len * 2.0));
+            // Page count for the page selector, as printDocumentMain_PrintPage lays the rows out:
+            // page 1 holds two columns below seven header lines, later pages two columns below
+            // one. With height 919 and fontHeight 15: 108 rows, then 120 a page.
+            long countPage = 1 + (long)Math.Ceiling(Math.Max(0, dtTemperatrue.Rows.Count - 2 * Math.Floor((height - 7 * fontHeight) / fontHeight)) / (2 * Math.Floor((height - fontHeight) / fontHeight)));
 
             long tail = dtTemperatrue.Rows.Count / (len * 2);
 
@@ -219,9 +236,9 @@ namespace TEMPerLive
             {
                 pageSetupDialogMain.ShowDialog();
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(this, ex.Message, "error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -386,7 +403,7 @@ namespace TEMPerLive
             while (currentLineNumber < linesPerPage && ((line = this.MySReader.ReadLine()) != null))
             {
                 yPosition = topMargin + (currentLineNumber * printFont.GetHeight(g));
-                g.DrawString(line, printFont, new System.Drawing.SolidBrush(System.Drawing.Color.Black), leftMargin, yPosition, new System.Drawing.StringFormat());
+                g.DrawString(line, printFont, System.Drawing.Brushes.Black, leftMargin, yPosition);
                 currentLineNumber++;
             }
 
@@ -403,10 +420,11 @@ namespace TEMPerLive
                     printDocumentMain.PrintController = new System.Drawing.Printing.StandardPrintController();
                     printDocumentMain.Print();
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // If printing fails, the controller is told the job ended so it does not stay
-                    // open.
+                    // If printing fails, the user is told why and the controller is told the job
+                    // ended so it does not stay open.
+                    MessageBox.Show(this, ex.Message, "error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     printDocumentMain.PrintController.OnEndPrint(printDocumentMain, new System.Drawing.Printing.PrintEventArgs());
                 }
             }
@@ -432,13 +450,13 @@ namespace TEMPerLive
 
         private void btnPrintFontSelec_Click(object sender, EventArgs e)
         {
+            fontDialogPrint.ShowDialog();
             double fontHeight = fontDialogPrint.Font.Height; ;
             int height = printDocumentMain.DefaultPageSettings.PaperSize.Height - 250;
             int len = (int)Math.Floor(height / fontHeight);
 
-            // This count adds 14 header lines where btnPrint_Click adds 12, so the two can offer a
-            // different number of pages for the same data.
-            long countPage = (long)Math.Ceiling((dtTemperatrue.Rows.Count + 14) / (len * 2.0));
+            // The pages are counted from the font just chosen, as in btnPrint_Click.
+            long countPage = 1 + (long)Math.Ceiling(Math.Max(0, dtTemperatrue.Rows.Count - 2 * Math.Floor((height - 7 * fontHeight) / fontHeight)) / (2 * Math.Floor((height - fontHeight) / fontHeight)));
 
             long tail = dtTemperatrue.Rows.Count / (len * 2);
 
@@ -448,7 +466,6 @@ namespace TEMPerLive
             {
                 cboPrint.Items.Add(i.ToString());
             }
-            fontDialogPrint.ShowDialog();
             txtPrintFont.Text = fontDialogPrint.Font.Name + " " + fontDialogPrint.Font.Size.ToString();
 
         }

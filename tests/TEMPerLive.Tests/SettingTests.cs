@@ -168,6 +168,8 @@ namespace TEMPerLive.Tests
                 Click(formMain, "btnManulReset");
                 Assert.False(Get<SerialPort>(formMain, "SP").RtsEnable);
                 Assert.Equal(7, Read(formMain, 120));
+                Find<TextBox>(formMain, "txtAddress").Text = "";
+                Assert.Equal(new[] { "Please enter a number" }, Answer(DialogResult.OK, delegate { Click(formMain, "btnReadValue"); }));
                 parent.Close();
             }
         }

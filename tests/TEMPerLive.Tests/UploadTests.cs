@@ -221,6 +221,14 @@ namespace TEMPerLive.Tests
                 Assert.Contains("Cold store", page);
                 Assert.Contains("Set time:", page);
                 Assert.Contains("-3.4C", page);
+                DataTable records = Get<DataTable>(formMain, "dtTemperatrue");
+                for (int i = 4; i <= 20000; i++)
+                    records.Rows.Add(i, "", "", "");
+                Click(formMain, "btnPrint");
+                ComboBox pages = Find<ComboBox>(formMain, "cboPrint");
+                pages.Text = pages.Items.Count.ToString();
+                Call(formMain, "printDocumentMain_PrintPage", null, new PrintPageEventArgs(Graphics.FromImage(new Bitmap(1, 1)), Rectangle.Empty, Rectangle.Empty, null));
+                Assert.Contains("20000  ", Get<StringReader>(formMain, "MySReader").ReadToEnd());
                 parent.Close();
             }
         }
