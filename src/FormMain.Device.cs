@@ -155,8 +155,7 @@ namespace TEMPerLive
         private double toTemperature(int wholePlus50, int tenths)
         {
             int whole = wholePlus50 - 50;
-            tenths = (sbyte)tenths;
-            return whole + (whole < 0 ? -tenths : tenths) / 10.0;
+            return whole + (whole < 0 ? -tenths : whole == 0 ? (sbyte)tenths : tenths) / 10.0;
         }
 
         // Runs update on the window's thread, for the device reads of the worker threads; a

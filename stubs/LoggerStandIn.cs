@@ -329,7 +329,7 @@ class LoggerStandIn
             return 0;
         }
         int whole = Mem[addr] - 50;
-        int tenths = (sbyte)Mem[addr + 1];
+        int tenths = whole == 0 ? (sbyte)Mem[addr + 1] : Mem[addr + 1] == 0xFF ? 0 : Mem[addr + 1];
         return whole * 10 + (whole < 0 ? -tenths : tenths);
     }
 
