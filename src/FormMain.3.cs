@@ -201,10 +201,7 @@ namespace TEMPerLive
             int height = printDocumentMain.DefaultPageSettings.PaperSize.Height - 250;
             int len = (int)Math.Floor(height / fontHeight);
 
-            // Page count for the page selector, as printDocumentMain_PrintPage lays the rows out:
-            // page 1 holds two columns below seven header lines, later pages two columns below
-            // one. With height 919 and fontHeight 15: 108 rows, then 120 a page.
-            long countPage = 1 + (long)Math.Ceiling(Math.Max(0, dtTemperatrue.Rows.Count - 2 * Math.Floor((height - 7 * fontHeight) / fontHeight)) / (2 * Math.Floor((height - fontHeight) / fontHeight)));
+            long countPage = printPageCount(fontHeight, height);
 
             long tail = dtTemperatrue.Rows.Count / (len * 2);
 
@@ -223,6 +220,14 @@ namespace TEMPerLive
 
 
 
+
+        // Page count for the page selector, as printDocumentMain_PrintPage lays the rows out: page
+        // 1 holds two columns below seven header lines, later pages two columns below one. With
+        // height 919 and fontHeight 15: 108 rows, then 120 a page.
+        private long printPageCount(double fontHeight, int height)
+        {
+            return 1 + (long)Math.Ceiling(Math.Max(0, dtTemperatrue.Rows.Count - 2 * Math.Floor((height - 7 * fontHeight) / fontHeight)) / (2 * Math.Floor((height - fontHeight) / fontHeight)));
+        }
 
         private void btnClosePrint_Click(object sender, EventArgs e)
         {
@@ -455,8 +460,8 @@ namespace TEMPerLive
             int height = printDocumentMain.DefaultPageSettings.PaperSize.Height - 250;
             int len = (int)Math.Floor(height / fontHeight);
 
-            // The pages are counted from the font just chosen, as in btnPrint_Click.
-            long countPage = 1 + (long)Math.Ceiling(Math.Max(0, dtTemperatrue.Rows.Count - 2 * Math.Floor((height - 7 * fontHeight) / fontHeight)) / (2 * Math.Floor((height - fontHeight) / fontHeight)));
+            // The pages are counted from the font just chosen.
+            long countPage = printPageCount(fontHeight, height);
 
             long tail = dtTemperatrue.Rows.Count / (len * 2);
 
