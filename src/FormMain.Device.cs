@@ -36,20 +36,20 @@ namespace TEMPerLive
         // true: Celsius, false: Fahrenheit.
         private bool CorF = true;
         // Number of records the logger holds.
-        private int glabal_OneHundredThousand = 100000;
+        private int recordCapacity = 100000;
         private bool CreateCurveFlag = false;
         private int TotalRecord = 0;
         private bool Connected = false;
         // Set once the logger records after a preset of this connection.
-        private bool golabletnRecorRefresh = false;
+        private bool isRecording = false;
         private bool timeFlag = false;
         private bool firstClickBtnRead = true;
         private int NOBattery = 0;
         private bool isLoad = false;
-        private bool loginSuecces = false;
-        private bool isFistLoad = false;
+        private bool loginSuccess = false;
+        private bool isFirstLoad = false;
         private int timerLoginCount = 0;
-        private int golabFormMainID = 0;
+        private int formMainID = 0;
         private StringReader MySReader;
         public double errorRepair = 0;
         public bool isErrorRepair = false;
@@ -83,7 +83,7 @@ namespace TEMPerLive
             NUPreadS.Value = Properties.Settings.Default.RealTimeSecond;
             NUPreadMS.Value = Properties.Settings.Default.RealTimeMs;
             cboPortName.Items.AddRange(SerialPort.GetPortNames());
-            cboLanguageSetting.SelectedItem = formParent.languageDefualt;
+            cboLanguageSetting.SelectedItem = formParent.languageDefault;
             languageSet();
             showNumInLab();
             cboStartPage.SelectedIndex = Properties.Settings.Default.StartPage;
@@ -118,8 +118,8 @@ namespace TEMPerLive
             SP.Close();
             flashSwitch(1);
             Connected = false;
-            loginSuecces = false;
-            golabletnRecorRefresh = false;
+            loginSuccess = false;
+            isRecording = false;
             btnConnect.Enabled = true;
             btnDisconnect.Enabled = false;
         }
@@ -132,9 +132,9 @@ namespace TEMPerLive
         // After a login the device number, the use and the calibration are read once.
         private void timerDeviceInfo_Tick(object sender, EventArgs e)
         {
-            if (!isFistLoad)
+            if (!isFirstLoad)
                 return;
-            isFistLoad = false;
+            isFirstLoad = false;
             timerBattery.Enabled = true;
             SPWritGetNO();
             labTimes.Text = readNumber(93) + (string)languageHashTable["times"];

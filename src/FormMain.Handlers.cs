@@ -567,8 +567,8 @@ namespace TEMPerLive
 				// The language table is reloaded from the config and pushed to the parent form,
 				// and languageSet copies it back.
 				LanguageConfig.WriteDefaultLanguage(cboLanguageSetting.Text);
-				formParent.languageDefualt = LanguageConfig.ReadDefaultLanguage();
-				formParent.languageHashTable =  LanguageConfig.ReadResourceShowText("FormMain",formParent.languageDefualt);
+				formParent.languageDefault = LanguageConfig.ReadDefaultLanguage();
+				formParent.languageHashTable =  LanguageConfig.ReadResourceShowText("FormMain",formParent.languageDefault);
 				languageSet();
 			}
 		}
@@ -581,7 +581,7 @@ namespace TEMPerLive
 				// The first three characters of the device-number label are a translated prefix;
 				// the rest is saved so it can be added back after relabelling.
 				string noDevice = lblTemperNO.Text.Substring(3,lblTemperNO.Text.Length - 3);
-				string nowLanguage = formParent.languageDefualt;
+				string nowLanguage = formParent.languageDefault;
 				languageHashTable = formParent.languageHashTable;
 				LanguageConfig.getNames(this,nowLanguage);
 				dgvShowTemperature.Columns[0].HeaderText = (string)languageHashTable["lvwRealTimeNO".ToLower()];
@@ -619,7 +619,7 @@ namespace TEMPerLive
 				// removed.
 				labHourAndTimes.Text = convertHourToDay(int.Parse(labLife.Text.Substring(0,labLife.Text.Length -1)))+" "+labTimes.Text;
 				lblTemperNO.Text += noDevice;
-				labelTotal.Text = (string)languageHashTable["labelTotalText".ToLower()] + glabal_OneHundredThousand.ToString();
+				labelTotal.Text = (string)languageHashTable["labelTotalText".ToLower()] + recordCapacity.ToString();
 			}
 			catch
 			{
@@ -868,8 +868,8 @@ namespace TEMPerLive
 			if("Login Secess!".Equals(tempLogStr))
 			{
 				plLogin.Visible = false;
-				loginSuecces = true;
-				isFistLoad = true;
+				loginSuccess = true;
+				isFirstLoad = true;
 			}
 			else if("Error Pass!" == tempLogStr)
 			{
@@ -922,7 +922,7 @@ namespace TEMPerLive
 						if(initalPassword())
 						{
 							plLogin.Visible = false;
-							loginSuecces = true;
+							loginSuccess = true;
 							MessageBox.Show((string)languageHashTable["RestoreSueecess".ToLower()]);			
 						}
 						else

@@ -23,7 +23,7 @@ namespace TEMPerLive
         {
             if (showBusy())
                 return;
-            if (golabletnRecorRefresh)
+            if (isRecording)
             {
                 showUsing(4);
                 return;
@@ -203,7 +203,7 @@ namespace TEMPerLive
             IsWhereUsing = 3;
             bool formatted = sendCommand(new byte[] { 36, 2, 1, 0, 85 }, 5) && arrRXD[3] == 0;
             IsWhereUsing = 0;
-            golabletnRecorRefresh = false;
+            isRecording = false;
             labelUse.Text = (string)languageHashTable["used"];
             MessageBox.Show(this, (string)languageHashTable[formatted ? "formatsuccess" : "formaterror"]);
         }

@@ -85,12 +85,12 @@ namespace TEMPerLive
 
         public void SetFormMainID(Int32 setID)
         {
-            this.golabFormMainID = setID;
+            this.formMainID = setID;
         }
 
         public Int32 GetFormMainID()
         {
-            return this.golabFormMainID;
+            return this.formMainID;
 
         }
 

@@ -156,7 +156,7 @@ namespace TEMPerLive
                     SP.DiscardInBuffer();
                     // Clearing this flag before the click sends the preset through the normal
                     // start path.
-                    golabletnRecorRefresh = false;
+                    isRecording = false;
                     btnStartSave.PerformClick();
                 }
                 return;
@@ -399,7 +399,7 @@ namespace TEMPerLive
                             if (arrRXD[0] == 36 && arrRXD[1] == 131 && arrRXD[2] == 1 && arrRXD[3] == 0 && arrRXD[4] == 85)
                             {
                                 timeFlag = false;
-                                golabletnRecorRefresh = true;
+                                isRecording = true;
                                 tabMain.Enabled = true;
                                 btnStartSave.Text = (string)languageHashTable["btnPrest".ToLower()];
                                 RTB1.Text += "\nYou can offline your TEMPer to record the temperature from now on!";
@@ -467,11 +467,11 @@ namespace TEMPerLive
             timeAdd += ((int)lstIntervalM.Value) * 60;
             timeAdd += ((int)lstIntervalS.Value);
 
-            // The maximum span is the interval times glabal_OneHundredThousand records, shown as
+            // The maximum span is the interval times recordCapacity records, shown as
             // days, hours, minutes and seconds.
-            hour = (int)(glabal_OneHundredThousand * timeAdd / 3600);
-            minute = (int)(glabal_OneHundredThousand * timeAdd - hour * 3600L) / 60;
-            second = (int)(glabal_OneHundredThousand * timeAdd % 60);
+            hour = (int)(recordCapacity * timeAdd / 3600);
+            minute = (int)(recordCapacity * timeAdd - hour * 3600L) / 60;
+            second = (int)(recordCapacity * timeAdd % 60);
             day = hour / 24;
             hour = hour % 24;
             labMaxTime.Text = (string)languageHashTable["labMaxTime".ToLower()] + day + (string)languageHashTable["d"] + " " + hour + (string)languageHashTable["h"] + " " + minute + (string)languageHashTable["m"] + " " + second + (string)languageHashTable["s"];
@@ -679,10 +679,10 @@ namespace TEMPerLive
                             // Bytes 21 to 24 are combined least-significant first, using the X_8,
                             // X_16 and X_24 multipliers, into the number of stored records.
                             TotalRecord = (arrRXD[21]) + (arrRXD[22] * X_8) + (arrRXD[23] * X_16) + (arrRXD[24] * X_24);
-                            // Memory use as a percentage of glabal_OneHundredThousand. The
+                            // Memory use as a percentage of recordCapacity. The
                             // progress bar is given (int)a only when a is at most 100; otherwise
                             // it gets TimeWaitResponds.
-                            double a = TotalRecord / Double.Parse(glabal_OneHundredThousand.ToString()) * 100;
+                            double a = TotalRecord / Double.Parse(recordCapacity.ToString()) * 100;
                             updateWindow(delegate
                             {
                                 labelUse.Text = (string)languageHashTable["Used".ToLower()] + TotalRecord;

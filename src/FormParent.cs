@@ -7,7 +7,7 @@ namespace TEMPerLive
     // The main window: it holds one window a logger and lists them with their state.
     public class FormParent : Form
     {
-        public string languageDefualt;
+        public string languageDefault;
         public Hashtable languageHashTable;
         private int formMainCount = 0;
 
@@ -22,8 +22,8 @@ namespace TEMPerLive
 
         public FormParent()
         {
-            languageDefualt = LanguageConfig.ReadDefaultLanguage();
-            languageHashTable = LanguageConfig.ReadResourceShowText("FormMain", languageDefualt);
+            languageDefault = LanguageConfig.ReadDefaultLanguage();
+            languageHashTable = LanguageConfig.ReadResourceShowText("FormMain", languageDefault);
             InitializeComponent();
         }
 

@@ -135,7 +135,7 @@ namespace TEMPerLive.Tests
                 FormParent parent = logger.Start(out formMain);
                 Click(formMain, "btnDisconnect");
                 Assert.False(Get<SerialPort>(formMain, "SP").IsOpen);
-                Assert.False(Get<bool>(formMain, "loginSuecces"));
+                Assert.False(Get<bool>(formMain, "loginSuccess"));
                 Assert.True(Find<Button>(formMain, "btnConnect").Enabled);
                 bool closing = false;
                 parent.FormClosing += delegate(object sender, FormClosingEventArgs e)
