@@ -8,7 +8,7 @@ namespace TEMPerLive
         /// <summary>
         /// Every device call goes through this main form; only the FormMain constructor sets it.
         /// </summary>
-        FormMain f;
+        FormMain formMain;
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -421,12 +421,12 @@ namespace TEMPerLive
 
 
         /// <summary>
-        /// Load and every handler read f, so the form must be built through this constructor before
-        /// it is shown.
+        /// Load and every handler read formMain, so the form must be built through this constructor
+        /// before it is shown.
         /// </summary>
-        public FormAdmin(FormMain ff)
+        public FormAdmin(FormMain formMain)
         {
-            this.f = ff;
+            this.formMain = formMain;
             InitializeComponent();
         }
         public FormAdmin()
@@ -442,11 +442,11 @@ namespace TEMPerLive
         {
             // Both LED handlers send the state of both boxes, so toggling one also resends the
             // other's current state.
-            f.OpenLEd(chbAdminLED1.Checked, chbAdminLED2.Checked);
+            formMain.OpenLEd(chbAdminLED1.Checked, chbAdminLED2.Checked);
         }
         private void chbLED2_CheckedChanged(object sender, EventArgs e)
         {
-            f.OpenLEd(chbAdminLED1.Checked, chbAdminLED2.Checked);
+            formMain.OpenLEd(chbAdminLED1.Checked, chbAdminLED2.Checked);
         }
         private void btnERead_Click(object sender, EventArgs e)
         {
@@ -458,7 +458,7 @@ namespace TEMPerLive
             else if (radAdminEEPORM3.Checked)
                 index = 3;
 
-            if (f.EEPORMReadTest(index))
+            if (formMain.EEPORMReadTest(index))
             {
                 MessageBox.Show("EEPORM" + index + " read test OK");
             }
@@ -475,7 +475,7 @@ namespace TEMPerLive
             else if (radAdminWritEEPORM3.Checked)
                 index = 3;
 
-            if (f.EEPORMWritTest(index))
+            if (formMain.EEPORMWritTest(index))
             {
                 MessageBox.Show("EEPorm " + index + " writ OK");
             }
@@ -486,13 +486,13 @@ namespace TEMPerLive
         }
         private void btnReadMax_Click(object sender, EventArgs e)
         {
-            labMaxTemp.Text = f.getMaxTemp();
+            labMaxTemp.Text = formMain.getMaxTemp();
         }
         private void btnLife_Click(object sender, EventArgs e)
         {
             // Runs the four reset steps in a fixed order and always tries every step, even after
             // an earlier one fails; each result is appended as its own line in the label.
-            if (f.initalPassword())
+            if (formMain.initalPassword())
             {
                 labAdminInitInfo.Text = " password was change \"aaaa\"";
             }
@@ -504,7 +504,7 @@ namespace TEMPerLive
             // the whole handler returns. Only the first two steps are followed by a pause.
             Thread.Sleep(200);
 
-            if (f.ClearUseHistory())
+            if (formMain.ClearUseHistory())
             {
                 labAdminInitInfo.Text += "\n life cleared";
             }
@@ -513,7 +513,7 @@ namespace TEMPerLive
                 labAdminInitInfo.Text += "\n life clear error";
             }
             Thread.Sleep(200);
-            if (f.InitMaxTemp())
+            if (formMain.InitMaxTemp())
             {
                 labAdminInitInfo.Text += "\n init MaxTemp sucess";
             }
@@ -521,7 +521,7 @@ namespace TEMPerLive
             {
                 labAdminInitInfo.Text += "\n init MaxTemp error";
             }
-            if (f.InitUseTimes())
+            if (formMain.InitUseTimes())
             {
                 labAdminInitInfo.Text += "\n init use tiems";
             }
@@ -532,7 +532,7 @@ namespace TEMPerLive
         }
         private void btnTestRecord_Click(object sender, EventArgs e)
         {
-            if (f.testRecord())
+            if (formMain.testRecord())
             {
                 labTestRecord.Text = "Test record start!";
                 labTestRecord.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -548,9 +548,9 @@ namespace TEMPerLive
         {
             // The repair status is read once, when the window loads, and is not refreshed
             // afterwards.
-            if (f.isErrorRepair)
+            if (formMain.isErrorRepair)
             {
-                labAdminSysRepair.Text = " Error repair:" + f.errorRepair;
+                labAdminSysRepair.Text = " Error repair:" + formMain.errorRepair;
             }
             else
             {

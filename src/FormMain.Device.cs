@@ -22,16 +22,16 @@ namespace TEMPerLive
         // Wait loops, their pause in ms, and the progress bar's value when the use is past 100%.
         private int TimeWaitResponds = 100;
         // Pause in ms between two device requests.
-        private int RB = 50;
+        private int requestPause = 50;
         private int X_8 = 256;
         private int X_16 = 65536;
         private int X_24 = 16777216;
         // Start delay of the preset in seconds.
-        private int TotalSecond = 0;
-        private int TotalTime = 0;
+        private int delaySeconds = 0;
+        private int intervalSeconds = 0;
         private int time1, time2, time3, time4;
         private int delayed1, delayed2, delayed3, delayed4;
-        private byte[] saveDate = new byte[21];
+        private byte[] presetFrame = new byte[21];
         private byte year, month, day, hour, minute, second;
         // true: Celsius, false: Fahrenheit.
         private bool CorF = true;
@@ -142,9 +142,9 @@ namespace TEMPerLive
             labLife.Text = hours + (string)languageHashTable["h"];
             labHourAndTimes.Text = convertHourToDay(hours) + " " + labTimes.Text;
             byte[] command = { 0x24, 0x70, 0x03, 0x00, 0x00, 0x60, 0x55 };
-            int whole = readAddresValue(command);
+            int whole = readAddressValue(command);
             command[5] = 0x61;
-            int tenths = readAddresValue(command);
+            int tenths = readAddressValue(command);
             isErrorRepair = whole != 0xFF;
             if (isErrorRepair)
                 errorRepair = toTemperature(whole, tenths);
@@ -204,7 +204,7 @@ namespace TEMPerLive
         }
 
         // An erased byte, 0xFF, is given when the logger does not answer.
-        public byte readAddresValue(byte[] command)
+        public byte readAddressValue(byte[] command)
         {
             return sendCommand(command, 8) ? arrRXD[6] : (byte)0xFF;
         }
@@ -227,27 +227,27 @@ namespace TEMPerLive
         private int readNumber(int address)
         {
             byte[] command = { 0x24, 0x70, 0x03, 0x00, 0x00, (byte)address, 0x55 };
-            int number = readAddresValue(command);
+            int number = readAddressValue(command);
             command[5]++;
-            number += readAddresValue(command) * X_8;
+            number += readAddressValue(command) * X_8;
             command[5]++;
-            return number + readAddresValue(command) * X_16;
+            return number + readAddressValue(command) * X_16;
         }
 
         public string getMaxTemp()
         {
             byte[] command = { 0x24, 0x70, 0x03, 0x00, 0x00, 71, 0x55 };
-            int whole = readAddresValue(command);
+            int whole = readAddressValue(command);
             command[5] = 72;
-            return showTemperature(toTemperature(whole, readAddresValue(command)));
+            return showTemperature(toTemperature(whole, readAddressValue(command)));
         }
 
         private void btnReadLimit_Click()
         {
             byte[] command = { 0x24, 0x70, 0x03, 0x00, 0x00, 69, 0x55 };
-            int up = readAddresValue(command) - 50;
+            int up = readAddressValue(command) - 50;
             command[5] = 70;
-            int down = readAddresValue(command) - 50;
+            int down = readAddressValue(command) - 50;
             updateWindow(delegate { labLimit.Text = (string)languageHashTable["labLimit".ToLower()] + up + " / " + down; });
         }
 

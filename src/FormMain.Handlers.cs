@@ -52,7 +52,7 @@ namespace TEMPerLive
 					byte[] temp = new byte[]{0x24,0x70,0x03,0x00,0x00,0x62,0x55};
 					// Address 0x62 holds 0x80 when factory restore is forbidden; restore() refuses
 					// in that case and setRestor(true) writes 0x80.
-					if(readAddresValue(temp) ==0x80)
+					if(readAddressValue(temp) ==0x80)
 					{
 						rabPasswordDisable.Checked = true;
 					}else
@@ -126,11 +126,10 @@ namespace TEMPerLive
 				//读取最高温度
 				string maxTemp = getMaxTemp();
 				updateWindow(delegate { labMaxTemprature.Text = maxTemp; });
-				// RB is the pause kept between consecutive device requests.
-				Thread.Sleep(RB);
+				Thread.Sleep(requestPause);
 				//读取上下限值
 				btnReadLimit_Click();
-				Thread.Sleep(RB);
+				Thread.Sleep(requestPause);
 				btnread_Click();
 				// Cleared only after all three reads, so tab 4 starts a fresh reader later only if
 				// the "Used" placeholder shows again.
@@ -143,9 +142,9 @@ namespace TEMPerLive
 			tabMain.SelectedIndex = 2;
 		}
 		//切换连接状态图标
-		private void flashSwitch(int flshsStyle)
+		private void flashSwitch(int style)
 		{
-			switch(flshsStyle)
+			switch(style)
 			{
 				case 0:
 					picComputer.Image = Properties.Resources.Connect; 
@@ -167,7 +166,7 @@ namespace TEMPerLive
 		//温度校正
 		private void btnAppReapir_Click(object sender, System.EventArgs e)
 		{
-			bool breaksxd = false;
+			bool hasComma = false;
 			// An empty box is refused before parsing.
 			if(this.txtRepair.Text == "")
 			{
@@ -188,7 +187,7 @@ namespace TEMPerLive
 				try
 				{
 					Convert.ToDouble(this.txtRepair.Text);
-					breaksxd = true;
+					hasComma = true;
 				}
 				catch
 				{
@@ -199,12 +198,12 @@ namespace TEMPerLive
  
 			// A comma already typed by the user is treated the same as one produced by the swap
 			// above.
-			if(!breaksxd && this.txtRepair.Text.IndexOf(',') != -1)
+			if(!hasComma && this.txtRepair.Text.IndexOf(',') != -1)
 			{
-				breaksxd = true;
+				hasComma = true;
 			}
 			//分割
-			if(breaksxd)
+			if(hasComma)
 			{
 				writeA = int.Parse(this.txtRepair.Text.Substring(0,this.txtRepair.Text.IndexOf(',')));
 				writeB = int.Parse(this.txtRepair.Text.Substring(this.txtRepair.Text.IndexOf(',')+1,this.txtRepair.Text.Length - this.txtRepair.Text.IndexOf(',')-1));
@@ -303,15 +302,15 @@ namespace TEMPerLive
 			// Reads the restore permission byte at 0x62; 0x80 means restore is forbidden.
 			byte[] tempBuffer = new byte[]{0x24,0x70,0x03,0x00,0x00,0x62,0x55};
 			//检查是不是允许初始化
-			if (readAddresValue(tempBuffer) != 0x80)
+			if (readAddressValue(tempBuffer) != 0x80)
 			{
-				byte[] wtiteData = new byte[]{0x24,0x71,0x04,0x00,0x00,0x00,0xff,0x55};
+				byte[] writeData = new byte[]{0x24,0x71,0x04,0x00,0x00,0x00,0xff,0x55};
 				// Writes 0xff to every address from 0 through 16 inclusive (17 writes), pausing 20
 				// ms between writes.
 				for(int i=0;i<= 16;i++)
 				{
-					wtiteData[5]=(byte)i;
-					writeAddressValue(wtiteData);
+					writeData[5]=(byte)i;
+					writeAddressValue(writeData);
 					Thread.Sleep(20);
 				}
 				return 0;
@@ -766,11 +765,11 @@ namespace TEMPerLive
 		{
 			//清除使用记录
 			ClearUseHistory();
-			// Each reset step is a separate device request, separated by the RB pause.
-			Thread.Sleep(RB);
+			// Each reset step is a separate device request, separated by requestPause.
+			Thread.Sleep(requestPause);
 			//初始化最高温度
 			InitMaxTemp();
-			Thread.Sleep(RB);
+			Thread.Sleep(requestPause);
 			//初始化使用次数
 			InitUseTimes();
 		}
@@ -808,7 +807,7 @@ namespace TEMPerLive
 			for(int j=0 ; j < 16 ;j ++)
 			{
 				conBuffer[5] = (byte)(99+j);
-				sixteenBuffer[j] = readAddresValue(conBuffer);
+				sixteenBuffer[j] = readAddressValue(conBuffer);
 			}
 
 			return sixteenBuffer;
@@ -856,13 +855,13 @@ namespace TEMPerLive
 				this.errPwdLength.SetError(this.txtLoginPassword,"");
 			}
 			
-			char[] licensedHexPwd = txtLoginPassword.Text.ToCharArray();
+			char[] passwordChars = txtLoginPassword.Text.ToCharArray();
 			byte[] loginPwdByte = new byte[4];
 			
 			for(int i=0;i<txtLoginPassword.Text.Length;i++)
 			{
 				// Each character is sent as its own byte.
-				loginPwdByte[i] = (byte)(Asc(licensedHexPwd[i].ToString()));
+				loginPwdByte[i] = (byte)(Asc(passwordChars[i].ToString()));
 			}
 			string tempLogStr = SPWritLogin(loginPwdByte);
 			if("Login Secess!".Equals(tempLogStr))

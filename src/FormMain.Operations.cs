@@ -28,7 +28,7 @@ namespace TEMPerLive
                 showUsing(4);
                 return;
             }
-            TotalSecond = Math.Max(0, (int)(dateTimePicker1.Value - DateTime.Now).TotalSeconds);
+            delaySeconds = Math.Max(0, (int)(dateTimePicker1.Value - DateTime.Now).TotalSeconds);
             timeFlag = true;
             tabMain.Enabled = false;
             timerSaveInfo.Enabled = true;

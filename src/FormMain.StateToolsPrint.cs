@@ -182,9 +182,9 @@ namespace TEMPerLive
             }
             byteCommand = bytesWrite;
 
-            // Shows whatever readAddresValue returns, including any value it uses to report
+            // Shows whatever readAddressValue returns, including any value it uses to report
             // failure.
-            txtAddValue.Text = readAddresValue(byteCommand).ToString();
+            txtAddValue.Text = readAddressValue(byteCommand).ToString();
 
 
         }

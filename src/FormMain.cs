@@ -215,18 +215,18 @@ namespace TEMPerLive
                 }
 
                 //this time use times
-                int Countuse = Convert.ToInt32(labTimes.Text.Substring(0, labTimes.Text.Length - 1));
-                Countuse++;
-                byte[] scheduleCount = new byte[3];
+                int useCount = Convert.ToInt32(labTimes.Text.Substring(0, labTimes.Text.Length - 1));
+                useCount++;
+                byte[] useCountBytes = new byte[3];
 
                 // The use count is split into three bytes, low first, and written to addresses 93,
                 // 94 and 95 one byte per call.
-                scheduleCount[2] = (byte)(Countuse / X_16);
-                scheduleCount[1] = (byte)((Countuse - (scheduleCount[2] * X_16)) / X_8);
-                scheduleCount[0] = (byte)(Countuse % X_8);
+                useCountBytes[2] = (byte)(useCount / X_16);
+                useCountBytes[1] = (byte)((useCount - (useCountBytes[2] * X_16)) / X_8);
+                useCountBytes[0] = (byte)(useCount % X_8);
 
                 byte[] sendArrUse = new byte[8] { 36, 113, 4, 0, 0, 93, 0, 85 };
-                sendArrUse[6] = scheduleCount[0];
+                sendArrUse[6] = useCountBytes[0];
                 // writeAdd is the same array as sendArrUse, so setting sendArrUse[6] also changes
                 // the frame that writeAdd sends.
                 byte[] writeAdd = sendArrUse;
@@ -235,13 +235,13 @@ namespace TEMPerLive
                 writeAdd[5] = 94;
                 try
                 {
-                    sendArrUse[6] = scheduleCount[1];
+                    sendArrUse[6] = useCountBytes[1];
                     writeAddressValue(writeAdd);
 
                     writeAdd[5] = 95;
-                    sendArrUse[6] = scheduleCount[2];
+                    sendArrUse[6] = useCountBytes[2];
                     writeAddressValue(writeAdd);
-                    labTimes.Text = Countuse + (string)languageHashTable["times"];
+                    labTimes.Text = useCount + (string)languageHashTable["times"];
                 }
                 catch
                 {
@@ -311,15 +311,15 @@ namespace TEMPerLive
 
                 #region set up and down limit
 
-                byte[] writeUp_DownTime = { 36, 113, 4, 0, 0, 69, 1, 85 };
+                byte[] writeLimits = { 36, 113, 4, 0, 0, 69, 1, 85 };
                 // These addresses hold the limits offset by 50, so -20 is stored as 30 and 40 as
                 // 90. The cast to byte wraps any value outside -50..205.
-                writeUp_DownTime[6] = (byte)(NupUpLimit.Value + 50);
-                writeAddressValue(writeUp_DownTime);
+                writeLimits[6] = (byte)(NupUpLimit.Value + 50);
+                writeAddressValue(writeLimits);
 
-                writeUp_DownTime[5] = 70;
-                writeUp_DownTime[6] = (byte)(NupDown.Value + 50);
-                writeAddressValue(writeUp_DownTime);
+                writeLimits[5] = 70;
+                writeLimits[6] = (byte)(NupDown.Value + 50);
+                writeAddressValue(writeLimits);
                 #endregion
 
                 #region set LED Flash and set record spacetime
@@ -333,49 +333,49 @@ namespace TEMPerLive
                 minute = Convert.ToByte(System.DateTime.Now.Minute.ToString());
                 second = Convert.ToByte(System.DateTime.Now.Second.ToString());
 
-                TotalTime = 3600 * Convert.ToInt32(lstIntervalH.Value) + 60 * Convert.ToInt32(lstIntervalM.Value) + Convert.ToInt32(lstIntervalS.Value);
+                intervalSeconds = 3600 * Convert.ToInt32(lstIntervalH.Value) + 60 * Convert.ToInt32(lstIntervalM.Value) + Convert.ToInt32(lstIntervalS.Value);
 
                 // The interval is split into four bytes, least significant first, and sent in
-                // saveDate[5..8]. For example, 1 h 2 m 3 s is 3723 s, giving time2 = 14 and time1
-                // = 139 (14*256 + 139), with the upper bytes zero.
-                time4 = TotalTime / X_24;
-                time3 = (TotalTime - (time4 * X_24)) / 65536;
-                time2 = (TotalTime - (time4 * X_24) - (time3 * 65536)) / 256;
-                time1 = (TotalTime - (time4 * X_24) - (time3 * 65536) - (time2 * 256));
+                // presetFrame[5..8]. For example, 1 h 2 m 3 s is 3723 s, giving time2 = 14 and
+                // time1 = 139 (14*256 + 139), with the upper bytes zero.
+                time4 = intervalSeconds / X_24;
+                time3 = (intervalSeconds - (time4 * X_24)) / X_16;
+                time2 = (intervalSeconds - (time4 * X_24) - (time3 * X_16)) / X_8;
+                time1 = (intervalSeconds - (time4 * X_24) - (time3 * X_16) - (time2 * X_8));
 
-                // TotalSecond, the start delay, is split the same way into saveDate[9..12], low
-                // byte first.
-                delayed4 = TotalSecond / X_24;
-                delayed3 = (TotalSecond - (delayed4 * X_24)) / 65536;
-                delayed2 = (TotalSecond - (delayed4 * X_24) - (delayed3 * 65536)) / 256;
-                delayed1 = (TotalSecond - (delayed4 * X_24) - (delayed3 * 65536) - (delayed2 * 256));
+                // delaySeconds, the start delay, is split the same way into presetFrame[9..12],
+                // low byte first.
+                delayed4 = delaySeconds / X_24;
+                delayed3 = (delaySeconds - (delayed4 * X_24)) / X_16;
+                delayed2 = (delaySeconds - (delayed4 * X_24) - (delayed3 * X_16)) / X_8;
+                delayed1 = (delaySeconds - (delayed4 * X_24) - (delayed3 * X_16) - (delayed2 * X_8));
 
                 // The 21-byte preset frame is laid out as: 36 header, command 3, length 17, 0, LED
                 // blink, interval (4), delay (4), year since 2000, month, day, hour, minute,
                 // second, 0x01, then the 85 terminator.
-                saveDate[0] = 36;
-                saveDate[1] = 3;
-                saveDate[2] = (byte)17;
-                saveDate[3] = 0;
-                saveDate[4] = (byte)lstLED1interval.Value;
-                saveDate[5] = (byte)time1;
-                saveDate[6] = (byte)time2;
-                saveDate[7] = (byte)time3;
-                saveDate[8] = (byte)time4;
+                presetFrame[0] = 36;
+                presetFrame[1] = 3;
+                presetFrame[2] = (byte)17;
+                presetFrame[3] = 0;
+                presetFrame[4] = (byte)lstLED1interval.Value;
+                presetFrame[5] = (byte)time1;
+                presetFrame[6] = (byte)time2;
+                presetFrame[7] = (byte)time3;
+                presetFrame[8] = (byte)time4;
 
-                saveDate[9] = (byte)delayed1;
-                saveDate[10] = (byte)delayed2;
-                saveDate[11] = (byte)delayed3;
-                saveDate[12] = (byte)delayed4;
+                presetFrame[9] = (byte)delayed1;
+                presetFrame[10] = (byte)delayed2;
+                presetFrame[11] = (byte)delayed3;
+                presetFrame[12] = (byte)delayed4;
 
-                saveDate[13] = year;
-                saveDate[14] = month;
-                saveDate[15] = day;
-                saveDate[16] = hour;
-                saveDate[17] = minute;
-                saveDate[18] = second;
-                saveDate[19] = 0x01;
-                saveDate[20] = 85;
+                presetFrame[13] = year;
+                presetFrame[14] = month;
+                presetFrame[15] = day;
+                presetFrame[16] = hour;
+                presetFrame[17] = minute;
+                presetFrame[18] = second;
+                presetFrame[19] = 0x01;
+                presetFrame[20] = 85;
 
                 // Stale bytes are cleared first so that the five-byte reply count is not upset by
                 // earlier traffic.
@@ -383,7 +383,7 @@ namespace TEMPerLive
                 SP.DiscardOutBuffer();
                 if (SP.IsOpen == true)
                 {
-                    SP.Write(saveDate, 0, 21);
+                    SP.Write(presetFrame, 0, 21);
                     // NUL bytes are kept (DiscardNull is false by default), because the zero bytes
                     // in replies are checked at fixed positions.
                     for (int loop = 0; loop < TimeWaitResponds; loop++)

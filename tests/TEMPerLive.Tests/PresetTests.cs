@@ -33,7 +33,7 @@ namespace TEMPerLive.Tests
 
         private static byte Read(FormMain formMain, byte address)
         {
-            return formMain.readAddresValue(new byte[] { 0x24, 0x70, 0x03, 0x00, 0x00, address, 0x55 });
+            return formMain.readAddressValue(new byte[] { 0x24, 0x70, 0x03, 0x00, 0x00, address, 0x55 });
         }
 
         [Fact]

@@ -104,7 +104,7 @@ namespace TEMPerLive.Tests
                 Click(formMain, "btnStopUpload");
                 Assert.True(WaitFor(() => Find<Button>(formMain, "btnUpload").Enabled));
                 Assert.InRange(records.Rows.Count, 64, 80000);
-                Assert.Equal(0, formMain.readAddresValue(new byte[] { 0x24, 0x70, 0x03, 0x00, 0x00, 93, 0x55 }));
+                Assert.Equal(0, formMain.readAddressValue(new byte[] { 0x24, 0x70, 0x03, 0x00, 0x00, 93, 0x55 }));
                 Process.Start("kill", "-STOP " + Get<Process>(logger, "standIn").Id);
                 Click(formMain, "btnUpload");
                 Assert.True(WaitFor(() => Find<Button>(formMain, "btnUpload").Enabled, 90000));
