@@ -674,8 +674,7 @@ namespace TEMPerLive
 									if(int.TryParse(str.Split(new char[]{'\t'})[0],out time))
 									{
 										hadTime = true;
-										ESeriesClass eSClas = ESeriesClass.scLine;
-										this.axTChart1.AddSeries(eSClas);
+										this.axTChart1.AddSeries(ESeriesClass.scLine);
 										AxTeeChartNO++;
 										string s =str.Split(new char[]{'\t'})[2];
 										// The third field has its last character dropped before it
@@ -725,8 +724,7 @@ namespace TEMPerLive
 									if(int.TryParse(str.Split(new char[]{','})[0],out time))
 									{
 										hadTime = true;
-										ESeriesClass eSClas = ESeriesClass.scLine;
-										this.axTChart1.AddSeries(eSClas);
+										this.axTChart1.AddSeries(ESeriesClass.scLine);
 										AxTeeChartNO++;
 										string s =str.Split(new char[]{','})[2];
 										s = s.Substring(0,s.Length -1); 

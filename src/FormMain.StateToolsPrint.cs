@@ -136,7 +136,6 @@ namespace TEMPerLive
 
         private void btnWriteValue_Click(object sender, EventArgs e)
         {
-            byte[] byteCommand;
             // Byte 5 carries the address and byte 6 the value. The other bytes are fixed framing
             // for the write command.
             byte[] bytesWrite = { 0x24, 0x71, 0x04, 0x00, 0x00, 0x00, 0x00, 0x55 };
@@ -153,9 +152,8 @@ namespace TEMPerLive
                 MessageBox.Show((string)languageHashTable["shuRuShuZi".ToLower()]);
                 return;
             }
-            byteCommand = bytesWrite;
 
-            if (writeAddressValue(byteCommand) == false)
+            if (writeAddressValue(bytesWrite) == false)
             {
                 txtAddress.ForeColor = System.Drawing.Color.Red;
 
@@ -165,7 +163,6 @@ namespace TEMPerLive
 
         private void btnReadValue_Click(object sender, EventArgs e)
         {
-            byte[] byteCommand;
             // Same framing as the write command without the value byte. The address goes in byte
             // 5.
             byte[] bytesWrite = { 0x24, 0x70, 0x03, 0x00, 0x00, 0x00, 0x55 };
@@ -180,11 +177,10 @@ namespace TEMPerLive
                 MessageBox.Show((string)languageHashTable["shuRuShuZi".ToLower()]);
                 return;
             }
-            byteCommand = bytesWrite;
 
             // Shows whatever readAddressValue returns, including any value it uses to report
             // failure.
-            txtAddValue.Text = readAddressValue(byteCommand).ToString();
+            txtAddValue.Text = readAddressValue(bytesWrite).ToString();
 
 
         }
@@ -197,13 +193,10 @@ namespace TEMPerLive
             // page depend on both.
             txtPrintFont.Text = fontDialogPrint.Font.Name + " " + fontDialogPrint.Font.Size.ToString();
 
-            double fontHeight = fontDialogPrint.Font.Height; ;
+            double fontHeight = fontDialogPrint.Font.Height;
             int height = printDocumentMain.DefaultPageSettings.PaperSize.Height - 250;
-            int len = (int)Math.Floor(height / fontHeight);
 
             long countPage = printPageCount(fontHeight, height);
-
-            long tail = dtTemperatrue.Rows.Count / (len * 2);
 
             cboPrint.Items.Clear();
             for (int i = 1; i <= countPage; i++)
@@ -264,15 +257,6 @@ namespace TEMPerLive
             }
             double fontHeight = fontDialogPrint.Font.Height;
             int height = printDocumentMain.DefaultPageSettings.PaperSize.Height - 250;
-
-
-            int width = printDocumentMain.DefaultPageSettings.PaperSize.Width;
-
-            int len = (int)Math.Floor(height / fontHeight);
-
-            long countPage = (long)Math.Ceiling((dtTemperatrue.Rows.Count + 12) / (len * 2.0));
-
-            long tail = dtTemperatrue.Rows.Count / (len * 2);
 
             if (pageNO == 1)
             {
@@ -456,14 +440,11 @@ namespace TEMPerLive
         private void btnPrintFontSelec_Click(object sender, EventArgs e)
         {
             fontDialogPrint.ShowDialog();
-            double fontHeight = fontDialogPrint.Font.Height; ;
+            double fontHeight = fontDialogPrint.Font.Height;
             int height = printDocumentMain.DefaultPageSettings.PaperSize.Height - 250;
-            int len = (int)Math.Floor(height / fontHeight);
 
             // The pages are counted from the font just chosen.
             long countPage = printPageCount(fontHeight, height);
-
-            long tail = dtTemperatrue.Rows.Count / (len * 2);
 
             cboPrint.Items.Clear();
             cboPrint.Text = "1";

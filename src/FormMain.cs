@@ -227,20 +227,17 @@ namespace TEMPerLive
 
                 byte[] sendArrUse = new byte[8] { 36, 113, 4, 0, 0, 93, 0, 85 };
                 sendArrUse[6] = useCountBytes[0];
-                // writeAdd is the same array as sendArrUse, so setting sendArrUse[6] also changes
-                // the frame that writeAdd sends.
-                byte[] writeAdd = sendArrUse;
-                writeAddressValue(writeAdd);
+                writeAddressValue(sendArrUse);
 
-                writeAdd[5] = 94;
+                sendArrUse[5] = 94;
                 try
                 {
                     sendArrUse[6] = useCountBytes[1];
-                    writeAddressValue(writeAdd);
+                    writeAddressValue(sendArrUse);
 
-                    writeAdd[5] = 95;
+                    sendArrUse[5] = 95;
                     sendArrUse[6] = useCountBytes[2];
-                    writeAddressValue(writeAdd);
+                    writeAddressValue(sendArrUse);
                     labTimes.Text = useCount + (string)languageHashTable["times"];
                 }
                 catch
