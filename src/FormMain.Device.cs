@@ -258,7 +258,7 @@ namespace TEMPerLive
 
         public int Asc(string character)
         {
-            return (int)character[0];
+            return character[0];
         }
 
         public bool ClearUseHistory()

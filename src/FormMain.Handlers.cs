@@ -680,7 +680,7 @@ namespace TEMPerLive
 										// The third field has its last character dropped before it
 										// is parsed as the temperature.
 										s = s.Substring(0,s.Length -1); 
-										axTChart1.Series((int)AxTeeChartNO).AddXY(time,Convert.ToDouble(s),"" ,5); 
+										axTChart1.Series(AxTeeChartNO).AddXY(time,Convert.ToDouble(s),"" ,5); 
 									}
 								}
 							}
@@ -694,7 +694,7 @@ namespace TEMPerLive
 									time =int.Parse(str.Split(new char[]{'\t'})[0]);
 									string s = str.Split(new char[]{'\t'})[2];
 									s = s.Substring(0,s.Length -1);
-										axTChart1.Series((int)AxTeeChartNO).AddXY(time,Convert.ToDouble(s),"" ,5); 
+										axTChart1.Series(AxTeeChartNO).AddXY(time,Convert.ToDouble(s),"" ,5); 
 								}
 							}
 							str=r1.ReadLine();	
@@ -728,7 +728,7 @@ namespace TEMPerLive
 										AxTeeChartNO++;
 										string s =str.Split(new char[]{','})[2];
 										s = s.Substring(0,s.Length -1); 
-										axTChart1.Series((int)AxTeeChartNO).AddXY(time,Convert.ToDouble(s),"" ,5); 
+										axTChart1.Series(AxTeeChartNO).AddXY(time,Convert.ToDouble(s),"" ,5); 
 									}
 								}
 							}
@@ -739,7 +739,7 @@ namespace TEMPerLive
 									time =int.Parse(str.Split(new char[]{','})[0]);
 									string s = str.Split(new char[]{','})[2];
 									s = s.Substring(0,s.Length -1);
-										axTChart1.Series((int)AxTeeChartNO).AddXY(time,Convert.ToDouble(s),"" ,5); 
+										axTChart1.Series(AxTeeChartNO).AddXY(time,Convert.ToDouble(s),"" ,5); 
 								}
 							}
 							str=r1.ReadLine();	
@@ -781,7 +781,7 @@ namespace TEMPerLive
 			// write decides the result only when every later write succeeds.
 			isError = writeAddressValue(conBuffer);
 
-			conBuffer[5]=(byte)(65);
+			conBuffer[5]=65;
 			// The 16 bytes go to addresses 99 through 114, one write per byte, and any failed
 			// write makes the result false.
 			for(byte j =0;j<16 ; j++)

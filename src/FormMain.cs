@@ -324,11 +324,11 @@ namespace TEMPerLive
                 // The device clock is set from the PC's local time, with the year sent as an
                 // offset from 2000 so that it fits in one byte.
                 year = Convert.ToByte(DateTime.Now.Year - 2000);
-                month = Convert.ToByte(System.DateTime.Now.Month.ToString());
-                day = Convert.ToByte(System.DateTime.Now.Day.ToString());
-                hour = Convert.ToByte(System.DateTime.Now.Hour.ToString());
-                minute = Convert.ToByte(System.DateTime.Now.Minute.ToString());
-                second = Convert.ToByte(System.DateTime.Now.Second.ToString());
+                month = (byte)System.DateTime.Now.Month;
+                day = (byte)System.DateTime.Now.Day;
+                hour = (byte)System.DateTime.Now.Hour;
+                minute = (byte)System.DateTime.Now.Minute;
+                second = (byte)System.DateTime.Now.Second;
 
                 intervalSeconds = 3600 * Convert.ToInt32(lstIntervalH.Value) + 60 * Convert.ToInt32(lstIntervalM.Value) + Convert.ToInt32(lstIntervalS.Value);
 
@@ -352,7 +352,7 @@ namespace TEMPerLive
                 // second, 0x01, then the 85 terminator.
                 presetFrame[0] = 36;
                 presetFrame[1] = 3;
-                presetFrame[2] = (byte)17;
+                presetFrame[2] = 17;
                 presetFrame[3] = 0;
                 presetFrame[4] = (byte)lstLED1interval.Value;
                 presetFrame[5] = (byte)time1;
@@ -488,7 +488,7 @@ namespace TEMPerLive
         {
             // An all-zero interval is raised to 1 second, because the device needs a nonzero
             // recording period.
-            if ((int)lstIntervalH.Value == 0 && (int)lstIntervalM.Value == 0 && lstIntervalS.Value == 0)
+            if (lstIntervalH.Value == 0 && lstIntervalM.Value == 0 && lstIntervalS.Value == 0)
             {
                 lstIntervalS.Value = 1;
             }
@@ -501,9 +501,9 @@ namespace TEMPerLive
         public void showNumInLab()
         {
             int Hoursnum; int Minutesnum; int Secondsnum;
-            Hoursnum = int.Parse(lstIntervalH.Value.ToString());
-            Minutesnum = int.Parse(lstIntervalM.Value.ToString());
-            Secondsnum = int.Parse(lstIntervalS.Value.ToString());
+            Hoursnum = (int)lstIntervalH.Value;
+            Minutesnum = (int)lstIntervalM.Value;
+            Secondsnum = (int)lstIntervalS.Value;
             labShowInterval.Text = (string)languageHashTable["Inteval".ToLower()] + Hoursnum.ToString("00") + ":" + Minutesnum.ToString("00") + ":" + Secondsnum.ToString("00");
             getMaxTime();
         }
@@ -582,11 +582,11 @@ namespace TEMPerLive
                         // unit letter is parsed as the value.
                         if (dtTemperatrue.Rows[i][2].ToString().IndexOf('C') == -1)
                         {
-                            axTChart1.Series(0).AddXY(i, Convert.ToDouble(dtTemperatrue.Rows[i][2].ToString().Split('F')[0]), dtTemperatrue.Rows[i][1].ToString().ToString(), 1);
+                            axTChart1.Series(0).AddXY(i, Convert.ToDouble(dtTemperatrue.Rows[i][2].ToString().Split('F')[0]), dtTemperatrue.Rows[i][1].ToString(), 1);
                         }
                         else
                         {
-                            axTChart1.Series(0).AddXY(i, Convert.ToDouble(dtTemperatrue.Rows[i][2].ToString().Split('C')[0]), dtTemperatrue.Rows[i][1].ToString().ToString(), 1);
+                            axTChart1.Series(0).AddXY(i, Convert.ToDouble(dtTemperatrue.Rows[i][2].ToString().Split('C')[0]), dtTemperatrue.Rows[i][1].ToString(), 1);
                         }
                     }
                 }
@@ -679,7 +679,7 @@ namespace TEMPerLive
                             // Memory use as a percentage of recordCapacity. The
                             // progress bar is given (int)a only when a is at most 100; otherwise
                             // it gets TimeWaitResponds.
-                            double a = TotalRecord / Double.Parse(recordCapacity.ToString()) * 100;
+                            double a = TotalRecord / (double)recordCapacity * 100;
                             updateWindow(delegate
                             {
                                 labelUse.Text = (string)languageHashTable["Used".ToLower()] + TotalRecord;
