@@ -13,7 +13,7 @@ namespace TEMPerLive
     {
         private FormParent formParent;
         private Hashtable languageHashTable;
-        private DataTable dtTemperatrue = new DataTable();
+        private DataTable dtTemperature = new DataTable();
         private DateTime StartRecordTime = DateTime.Now;
         // Long enough for the longest reply: 32 records of two bytes and the frame around them.
         private byte[] arrRXD = new byte[256];
@@ -59,15 +59,15 @@ namespace TEMPerLive
             formParent = parent;
             languageHashTable = parent.languageHashTable;
             InitializeComponent();
-            dtTemperatrue.Columns.Add("NO", typeof(int));
-            dtTemperatrue.Columns.Add("DateTime");
-            dtTemperatrue.Columns.Add("Temperature");
-            dtTemperatrue.Columns.Add("Note");
+            dtTemperature.Columns.Add("NO", typeof(int));
+            dtTemperature.Columns.Add("DateTime");
+            dtTemperature.Columns.Add("Temperature");
+            dtTemperature.Columns.Add("Note");
             // Columns of its own, so that binding keeps the headers that languageSet gives them.
             dgvShowTemperature.AutoGenerateColumns = false;
-            foreach (DataColumn column in dtTemperatrue.Columns)
+            foreach (DataColumn column in dtTemperature.Columns)
                 dgvShowTemperature.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column.ColumnName });
-            dgvShowTemperature.DataSource = dtTemperatrue;
+            dgvShowTemperature.DataSource = dtTemperature;
         }
 
         private void FormMain_Load(object sender, EventArgs e)

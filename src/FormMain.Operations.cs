@@ -55,7 +55,7 @@ namespace TEMPerLive
             }
             Array.Copy(arrRXD, header, 31);
             StartRecordTime = new DateTime(2000 + header[13], header[14], header[15], header[16], header[17], header[18]).AddSeconds(toNumber(header, 9));
-            dtTemperatrue.Rows.Clear();
+            dtTemperature.Rows.Clear();
             Thread threadUpload = new Thread(delegate() { pullRecords(header); });
             threadUpload.IsBackground = true;
             threadUpload.Start();
@@ -93,7 +93,7 @@ namespace TEMPerLive
             for (int i = 0; i < block.Length; i++)
             {
                 DateTime taken = StartRecordTime.AddSeconds((double)toNumber(header, 5) * (first + i));
-                dtTemperatrue.Rows.Add(first + i + 1, taken.ToString("yyyy-MM-dd HH:mm:ss"), showTemperature(block[i]), limitNote(block[i], header[19] - 50, header[20] - 50));
+                dtTemperature.Rows.Add(first + i + 1, taken.ToString("yyyy-MM-dd HH:mm:ss"), showTemperature(block[i]), limitNote(block[i], header[19] - 50, header[20] - 50));
             }
             lblPlan.Text = (first + block.Length) + "/" + count;
         }

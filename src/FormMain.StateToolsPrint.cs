@@ -219,7 +219,7 @@ namespace TEMPerLive
         // height 919 and fontHeight 15: 108 rows, then 120 a page.
         private long printPageCount(double fontHeight, int height)
         {
-            return 1 + (long)Math.Ceiling(Math.Max(0, dtTemperatrue.Rows.Count - 2 * Math.Floor((height - 7 * fontHeight) / fontHeight)) / (2 * Math.Floor((height - fontHeight) / fontHeight)));
+            return 1 + (long)Math.Ceiling(Math.Max(0, dtTemperature.Rows.Count - 2 * Math.Floor((height - 7 * fontHeight) / fontHeight)) / (2 * Math.Floor((height - fontHeight) / fontHeight)));
         }
 
         private void btnClosePrint_Click(object sender, EventArgs e)
@@ -277,36 +277,36 @@ namespace TEMPerLive
                 int AllLine = (int)Math.Floor((height - 7 * fontHeight) / fontHeight);
                 int num = AllLine;
 
-                if (dtTemperatrue.Rows.Count <= AllLine)
+                if (dtTemperature.Rows.Count <= AllLine)
                 {
-                    num = dtTemperatrue.Rows.Count;
+                    num = dtTemperature.Rows.Count;
                 }
                 for (int i = 0; i < num; i++)
                 {
-                    data = data + "\r\n" + dtTemperatrue.Rows[i][0].ToString() + "  " + dtTemperatrue.Rows[i][1].ToString() + "  " + dtTemperatrue.Rows[i][2].ToString() + " ";
+                    data = data + "\r\n" + dtTemperature.Rows[i][0].ToString() + "  " + dtTemperature.Rows[i][1].ToString() + "  " + dtTemperature.Rows[i][2].ToString() + " ";
 
                     // An empty note column is padded with five spaces to keep the next column
                     // roughly aligned. The tabs and spaces in the header were matched by hand to
                     // the fixed label widths.
-                    if (dtTemperatrue.Rows[i][3].ToString() == "")
+                    if (dtTemperature.Rows[i][3].ToString() == "")
                     {
                         data = data + "     ";
                     }
                     else
-                        data = data + dtTemperatrue.Rows[i][3].ToString();
+                        data = data + dtTemperature.Rows[i][3].ToString();
 
 
                     // The right column of page 1 continues from row AllLine, so row i and row i +
                     // AllLine share one printed line.
-                    if (AllLine + i < dtTemperatrue.Rows.Count)
+                    if (AllLine + i < dtTemperature.Rows.Count)
                     {
-                        data = data + "    " + dtTemperatrue.Rows[i + AllLine][0].ToString() + "  " + dtTemperatrue.Rows[i + AllLine][1].ToString() + "  " + dtTemperatrue.Rows[i + AllLine][2].ToString() + "  ";
-                        if (dtTemperatrue.Rows[i + AllLine][3].ToString() == "")
+                        data = data + "    " + dtTemperature.Rows[i + AllLine][0].ToString() + "  " + dtTemperature.Rows[i + AllLine][1].ToString() + "  " + dtTemperature.Rows[i + AllLine][2].ToString() + "  ";
+                        if (dtTemperature.Rows[i + AllLine][3].ToString() == "")
                         {
                             data = data + "     ";
                         }
                         else
-                            data = data + dtTemperatrue.Rows[i + AllLine][3].ToString();
+                            data = data + dtTemperature.Rows[i + AllLine][3].ToString();
 
 
                     }
@@ -338,34 +338,34 @@ namespace TEMPerLive
                 int tail1 = num;
                 // On the last page the left column takes only what is left. If FirstLine is at or
                 // past the row count, tail1 is zero or negative and the loop below prints no rows.
-                if (dtTemperatrue.Rows.Count - FirstLine <= num)
+                if (dtTemperature.Rows.Count - FirstLine <= num)
                 {
-                    tail1 = dtTemperatrue.Rows.Count - FirstLine;
+                    tail1 = dtTemperature.Rows.Count - FirstLine;
                 }
 
                 for (int i = 0; i < tail1; i++)
                 {
-                    data = data + "\r\n" + dtTemperatrue.Rows[i + FirstLine][0].ToString() + "  " + dtTemperatrue.Rows[i + FirstLine][1].ToString() + "  " + dtTemperatrue.Rows[i + FirstLine][2].ToString() + " ";
+                    data = data + "\r\n" + dtTemperature.Rows[i + FirstLine][0].ToString() + "  " + dtTemperature.Rows[i + FirstLine][1].ToString() + "  " + dtTemperature.Rows[i + FirstLine][2].ToString() + " ";
 
-                    if (dtTemperatrue.Rows[i + FirstLine][3].ToString() == "")
+                    if (dtTemperature.Rows[i + FirstLine][3].ToString() == "")
                     {
                         data = data + "     ";
                     }
                     else
-                        data = data + dtTemperatrue.Rows[i + FirstLine][3].ToString();
+                        data = data + dtTemperature.Rows[i + FirstLine][3].ToString();
 
 
                     // The right column shows row i + num. It is filled only while such a row
                     // exists, so a short last page leaves it shorter than the left one or empty.
-                    if (num + FirstLine + i < dtTemperatrue.Rows.Count)
+                    if (num + FirstLine + i < dtTemperature.Rows.Count)
                     {
-                        data = data + "    " + dtTemperatrue.Rows[i + num + FirstLine][0].ToString() + "  " + dtTemperatrue.Rows[i + num + FirstLine][1].ToString() + "  " + dtTemperatrue.Rows[i + num + FirstLine][2].ToString() + " ";
-                        if (dtTemperatrue.Rows[i + num + FirstLine][3].ToString() == "")
+                        data = data + "    " + dtTemperature.Rows[i + num + FirstLine][0].ToString() + "  " + dtTemperature.Rows[i + num + FirstLine][1].ToString() + "  " + dtTemperature.Rows[i + num + FirstLine][2].ToString() + " ";
+                        if (dtTemperature.Rows[i + num + FirstLine][3].ToString() == "")
                         {
                             data = data + "     ";
                         }
                         else
-                            data = data + dtTemperatrue.Rows[i + num + FirstLine][3].ToString();
+                            data = data + dtTemperature.Rows[i + num + FirstLine][3].ToString();
 
                     }
                 }

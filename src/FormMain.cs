@@ -33,7 +33,7 @@ namespace TEMPerLive
             {
                 // Checked only after the dialog closes, so an empty table still shows the dialog
                 // first.
-                if (dtTemperatrue.Rows.Count < 1)
+                if (dtTemperature.Rows.Count < 1)
                 {
                     RTB1.Text = "there is no data!";
                     toolLabMain.Text = "there is no data";
@@ -53,7 +53,7 @@ namespace TEMPerLive
                         sw.WriteLine(LabRecordINT.Text + "\t\t\t\t" + LabTotalLog.Text);
                         sw.WriteLine(labTotalTime.Text);
                         sw.WriteLine(languageHashTable["lvwRealTimeNO".ToLower()] + "\t" + languageHashTable["lvwRealTimeDateTime".ToLower()] + "\t" + languageHashTable["lvwRealTimeTempreature".ToLower()] + "\t" + languageHashTable["lvwRealTimeNote".ToLower()]);
-                        foreach (DataRow dr in dtTemperatrue.Rows)
+                        foreach (DataRow dr in dtTemperature.Rows)
                         {
                             sw.WriteLine(dr[0] + "\t" + dr[1] + "\t" + dr[2] + "\t" + dr[3]);
                         }
@@ -89,7 +89,7 @@ namespace TEMPerLive
                         sw.WriteLine(LabRecordINT.Text + ",," + LabTotalLog.Text);
                         sw.WriteLine(labTotalTime.Text);
                         sw.WriteLine(languageHashTable["lvwRealTimeNO".ToLower()] + "," + languageHashTable["lvwRealTimeDateTime".ToLower()] + "," + languageHashTable["lvwRealTimeTempreature".ToLower()] + "," + languageHashTable["lvwRealTimeNote".ToLower()]);
-                        foreach (DataRow dr in dtTemperatrue.Rows)
+                        foreach (DataRow dr in dtTemperature.Rows)
                         {
                             sw.WriteLine(dr[0] + "," + dr[1] + "," + dr[2] + "," + dr[3]);
                         }
@@ -562,7 +562,7 @@ namespace TEMPerLive
             axTChart1.Series(0).Clear();
             if (radHistory.Checked)
             {
-                int row = dtTemperatrue.Rows.Count;
+                int row = dtTemperature.Rows.Count;
 
                 // At least two rows are needed to chart. Otherwise the user is offered the upload
                 // tab.
@@ -580,13 +580,13 @@ namespace TEMPerLive
                     {
                         // Column 2 holds text such as "23.5C" or "74.3F". Everything before the
                         // unit letter is parsed as the value.
-                        if (dtTemperatrue.Rows[i][2].ToString().IndexOf('C') == -1)
+                        if (dtTemperature.Rows[i][2].ToString().IndexOf('C') == -1)
                         {
-                            axTChart1.Series(0).AddXY(i, Convert.ToDouble(dtTemperatrue.Rows[i][2].ToString().Split('F')[0]), dtTemperatrue.Rows[i][1].ToString(), 1);
+                            axTChart1.Series(0).AddXY(i, Convert.ToDouble(dtTemperature.Rows[i][2].ToString().Split('F')[0]), dtTemperature.Rows[i][1].ToString(), 1);
                         }
                         else
                         {
-                            axTChart1.Series(0).AddXY(i, Convert.ToDouble(dtTemperatrue.Rows[i][2].ToString().Split('C')[0]), dtTemperatrue.Rows[i][1].ToString(), 1);
+                            axTChart1.Series(0).AddXY(i, Convert.ToDouble(dtTemperature.Rows[i][2].ToString().Split('C')[0]), dtTemperature.Rows[i][1].ToString(), 1);
                         }
                     }
                 }

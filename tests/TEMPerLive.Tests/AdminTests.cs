@@ -128,7 +128,7 @@ namespace TEMPerLive.Tests
                 UploadTests.PresetDayAgo(windows[1]);
                 tools.Items["btnUploadAll"].PerformClick();
                 foreach (FormMain window in windows)
-                    Assert.True(WaitFor(() => Get<DataTable>(window, "dtTemperatrue").Rows.Count >= 64));
+                    Assert.True(WaitFor(() => Get<DataTable>(window, "dtTemperature").Rows.Count >= 64));
                 Pump(600);
                 Assert.StartsWith("Uploading ", list.Items[1].SubItems[3].Text);
                 Assert.Contains("/", list.Items[1].SubItems[3].Text);

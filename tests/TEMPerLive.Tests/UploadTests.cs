@@ -30,7 +30,7 @@ namespace TEMPerLive.Tests
             Tab(formMain, 1);
             Click(formMain, "btnUpload");
             Assert.True(WaitFor(() => Find<Button>(formMain, "btnUpload").Enabled, 60000));
-            return Get<DataTable>(formMain, "dtTemperatrue");
+            return Get<DataTable>(formMain, "dtTemperature");
         }
 
         // Presets the logger a day ago, one record a second, and starts uploading the records.
@@ -47,7 +47,7 @@ namespace TEMPerLive.Tests
             PresetDayAgo(formMain);
             Tab(formMain, 1);
             Click(formMain, "btnUpload");
-            DataTable records = Get<DataTable>(formMain, "dtTemperatrue");
+            DataTable records = Get<DataTable>(formMain, "dtTemperature");
             Assert.True(WaitFor(() => records.Rows.Count >= 64));
             return records;
         }
@@ -221,7 +221,7 @@ namespace TEMPerLive.Tests
                 Assert.Contains("Cold store", page);
                 Assert.Contains("Set time:", page);
                 Assert.Contains("-3.4C", page);
-                DataTable records = Get<DataTable>(formMain, "dtTemperatrue");
+                DataTable records = Get<DataTable>(formMain, "dtTemperature");
                 for (int i = 4; i <= 20000; i++)
                     records.Rows.Add(i, "", "", "");
                 Click(formMain, "btnPrint");
