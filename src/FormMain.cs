@@ -676,16 +676,16 @@ namespace TEMPerLive
                             // Bytes 21 to 24 are combined least-significant first, using the X_8,
                             // X_16 and X_24 multipliers, into the number of stored records.
                             TotalRecord = (arrRXD[21]) + (arrRXD[22] * X_8) + (arrRXD[23] * X_16) + (arrRXD[24] * X_24);
-                            // Memory use as a percentage of recordCapacity. The
-                            // progress bar is given (int)a only when a is at most 100; otherwise
-                            // it gets TimeWaitResponds.
-                            double a = TotalRecord / (double)recordCapacity * 100;
+                            // Memory use as a percentage of recordCapacity. The progress bar is
+                            // given (int)percent only when percent is at most 100; otherwise it
+                            // gets TimeWaitResponds.
+                            double percent = TotalRecord / (double)recordCapacity * 100;
                             updateWindow(delegate
                             {
                                 labelUse.Text = (string)languageHashTable["Used".ToLower()] + TotalRecord;
-                                lblPercent.Text = a + "%";
-                                if (a <= 100)
-                                    proEEpormPercent.Value = (int)a;
+                                lblPercent.Text = percent + "%";
+                                if (percent <= 100)
+                                    proEEpormPercent.Value = (int)percent;
                                 else
                                     proEEpormPercent.Value = TimeWaitResponds;
                             });
