@@ -1,5 +1,5 @@
 // A stand-in for the temperature logger device: speaks the logger's serial protocol
-// (see shared design, "The logger's serial protocol") on one end of a pty pair.
+// (frames 36, cmd, n, payload, 85; replies carry cmd | 0x80) on one end of a pty pair.
 // Build: mcs -out:stubs/bin/LoggerStandIn.exe stubs/LoggerStandIn.cs
 // Run:   mono stubs/bin/LoggerStandIn.exe --tty PATH [--serial XXXX] [--password XXXX]
 //        [--no-restore] [--bad-bank N] [--battery-ma N] [--battery-mv N] [temperatures...]

@@ -6,7 +6,7 @@ using static TEMPerLive.Tests.Program;
 
 namespace TEMPerLive.Tests
 {
-    // The jobs of the window that need no logger.
+    // What the window does without a logger.
     public class WindowTests
     {
         [Fact]
